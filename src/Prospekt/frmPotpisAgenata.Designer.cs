@@ -1,5 +1,3 @@
-using Prospekt.Agenti;
-using Prospekt.ClassesDL;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using Prospekt.ClassesDL;
 using System;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;

@@ -29,7 +29,11 @@ namespace WindowsApplication1
             prospekt_privredna,
             prospekt_zif,
             prospekt_imovina,
-            prospekt_non
+            prospekt_non,
+            prospekt_bdd,
+            prospekt_preduzece,
+            prospekt_od,
+            nema
         }
         /// <summary>
         /// Metoda za kreiranje prospekta

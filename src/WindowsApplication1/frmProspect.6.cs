@@ -7,7 +7,6 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using WindowsApplication1.Prospekt;
 
 namespace WindowsApplication1
 {

@@ -18,7 +18,6 @@ using System.Linq;
 using System.Xml.Serialization;
 using Prospekt;
 using System.Xml.XPath;
-using KonverzijaProspekta;
 using System.Net;
 using System.Security.Cryptography.Xml;
 using System.Security.Cryptography.X509Certificates;
@@ -33,13 +32,10 @@ namespace WindowsApplication1
 			private const string helpfile = "Informator.chm";
 		private System.Threading.Thread updaterThread;
 		private bool containsSignature = false;
-		private bool editEnabled = false;
 		private string tempInstallDirectory = string.Empty;
 		private string tempInstallFile = string.Empty;
 		private Prospekt.frmProgresBar progres;
         private string prospectFile = "";
-        private DataSet dsProspect = new DataSet();
-        private ProspectType prospecTypes;
         private Prospekt.frmConfirmZaglavlje frmZagglavlje;
         private double totals = 0;
         private WebClient wc = new WebClient();
@@ -229,7 +225,7 @@ namespace WindowsApplication1
             DevExpress.Skins.SkinManager.EnableFormSkins();
             // The culture is set before the custom formats below, which are then applied to
             // Application.CurrentCulture.
-            Application.CurrentCulture = new CultureInfo(2074);
+            Application.CurrentCulture = new CultureInfo(9242);
             DateTimeFormatInfo dtiNew = DateTimeFormatInfo.GetInstance(null);
             dtiNew.FullDateTimePattern = "dddd d MMMM yyyy HH:mm:ss";
             dtiNew.ShortDatePattern = "dd.MM.yyyy";
