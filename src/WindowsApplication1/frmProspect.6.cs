@@ -7,6 +7,7 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Prospekt;
 
 namespace WindowsApplication1
 {

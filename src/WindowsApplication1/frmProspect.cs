@@ -225,7 +225,8 @@ namespace WindowsApplication1
             DevExpress.Skins.SkinManager.EnableFormSkins();
             // The culture is set before the custom formats below, which are then applied to
             // Application.CurrentCulture.
-            Application.CurrentCulture = new CultureInfo(9242);
+            // Mono's Application.CurrentCulture leaves the thread's culture as it was, so both are set.
+            System.Threading.Thread.CurrentThread.CurrentCulture = Application.CurrentCulture = new CultureInfo(9242);
             DateTimeFormatInfo dtiNew = DateTimeFormatInfo.GetInstance(null);
             dtiNew.FullDateTimePattern = "dddd d MMMM yyyy HH:mm:ss";
             dtiNew.ShortDatePattern = "dd.MM.yyyy";
