@@ -122,6 +122,11 @@ namespace DevExpress.XtraTab
             {
                 base.TabPages.Remove(page);
             }
+            // Mono's TabControl leaves the selected page hidden after pages are removed or inserted;
+            // selecting it again shows it.
+            int selected = SelectedIndex;
+            SelectedIndex = -1;
+            SelectedIndex = selected;
         }
     }
 }
