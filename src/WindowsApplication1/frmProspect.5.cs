@@ -636,7 +636,9 @@ namespace WindowsApplication1
                     DevExpress.XtraEditors.XtraMessageBox.Show("Aplikacija je ažurna.", "Ažuriranje aplikacije", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
+                wc.DownloadFileCompleted -= new AsyncCompletedEventHandler(wc_DownloadFileCompleted);
                 wc.DownloadFileCompleted += new AsyncCompletedEventHandler(wc_DownloadFileCompleted);
+                wc.DownloadProgressChanged -= new DownloadProgressChangedEventHandler(wc_DownloadProgressChanged);
                 wc.DownloadProgressChanged += new DownloadProgressChangedEventHandler(wc_DownloadProgressChanged);
                 string installationFile = System.Configuration.ConfigurationManager.AppSettings["updateURL"].ToString() + "SetupZALVITROInformator.msi";
                 try
