@@ -14,6 +14,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 using Prospekt;
 using WindowsApplication1;
 using Xunit;
+using static Informator.Tests.Private;
 
 namespace Informator.Tests
 {
@@ -200,25 +201,6 @@ namespace Informator.Tests
                     yield return descendant;
                 }
             }
-        }
-
-        static object Call(object target, string method, params object[] arguments)
-        {
-            try
-            {
-                return target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Single(m => m.Name == method && m.GetParameters().Length == arguments.Length)
-                    .Invoke(target, arguments);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
-
-        static object Field(object target, string field)
-        {
-            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
     }
 }

@@ -8,6 +8,7 @@ using System.Xml;
 using Prospekt;
 using WindowsApplication1;
 using Xunit;
+using static Informator.Tests.Private;
 
 namespace Informator.Tests
 {
@@ -144,7 +145,7 @@ namespace Informator.Tests
         /// A consistent company prospectus: the header, the master data and two years of the mse
         /// statements, which are the only ticked sections.
         /// </summary>
-        static void Fill(DataSet ds)
+        internal static void Fill(DataSet ds)
         {
             DataRow header = ds.Tables["zaglavlje"].Rows[0];
             header["maticni_broj"] = "07654321";
@@ -205,23 +206,6 @@ namespace Informator.Tests
             List<string> errors = Validate(file);
             Assert.NotNull(errors);
             return string.Join("\n", errors);
-        }
-
-        static object Call(object target, string method, params object[] arguments)
-        {
-            try
-            {
-                return target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, arguments);
-            }
-            catch (TargetInvocationException e)
-            {
-                throw e.InnerException;
-            }
-        }
-
-        static object Field(object target, string field)
-        {
-            return target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
     }
 }

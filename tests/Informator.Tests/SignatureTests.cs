@@ -8,6 +8,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Xml;
 using Prospekt;
 using Xunit;
+using static Informator.Tests.Private;
 
 namespace Informator.Tests
 {
@@ -161,23 +162,6 @@ namespace Informator.Tests
         static Dictionary<int, bool> MandatoryRoles( frmPrikazPotpisa form )
         {
             return (Dictionary<int, bool>)Field( form, "obavezniPotpisi" );
-        }
-
-        static object Call( object target, string method, params object[] arguments )
-        {
-            try
-            {
-                return target.GetType().GetMethod( method, BindingFlags.Instance | BindingFlags.NonPublic ).Invoke( target, arguments );
-            }
-            catch( TargetInvocationException ex )
-            {
-                throw ex.InnerException;
-            }
-        }
-
-        static object Field( object target, string field )
-        {
-            return target.GetType().GetField( field, BindingFlags.Instance | BindingFlags.NonPublic ).GetValue( target );
         }
 
         /// <summary>
