@@ -43,6 +43,18 @@ namespace WindowsApplication1
         {
             try
             {
+                if (dsProspect.Tables.Count != 0)
+                {
+                    if (XtraMessageBox.Show("   Trenutni informator će biti zatvoren        ", " Zatvaranje informatora", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
+                    {
+                        dsProspect = null;
+                    }
+                    else
+                    {
+                        return;
+                    }
+                }
+
                 prospecTypes = prospecType;
                 
                 SetTabs();
@@ -60,16 +72,6 @@ namespace WindowsApplication1
                     xtraTabPage27.PageVisible = true;
                 }
                 
-                if (dsProspect.Tables.Count != 0)
-                {
-                    // The answer does not stop creation. The set is replaced by a new DataSet a
-                    // few lines below whether the user confirms or cancels.
-                    if (XtraMessageBox.Show("   Trenutni informator će biti zatvoren        ", " Zatvaranje informatora", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
-                    {
-                        dsProspect = null;
-                    }
-                }
-
 
                 ProspectFile = "";
                 this.Text = "ZALVITRO Kreiranje informatora v" + System.Windows.Forms.Application.ProductVersion + " ";

@@ -345,6 +345,8 @@ namespace WindowsApplication1
                 vFabrike.PageVisible = false;
                 vPredstavnistva.PageVisible = false;
             }
+            else
+                xtraTabPage16.PageVisible = true;
         }
 
         private int MinRowHeaderWidth(DevExpress.XtraVerticalGrid.VGridControl grid)

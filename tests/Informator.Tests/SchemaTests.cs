@@ -4,7 +4,9 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
+using DevExpress.XtraTab;
 using Prospekt;
 using WindowsApplication1;
 using Xunit;
@@ -86,6 +88,49 @@ namespace Informator.Tests
                 row[second] = 50m;
                 Assert.Equal(type == "zif" ? 50m : 150m, row[result]);
             }
+        }
+
+        [Fact]
+        public void CancelledNewProspectusKeepsTheOpenOneAndTheNextTypeGetsItsTabsBack()
+        {
+            using (frmProspect form = new frmProspect())
+            {
+                form.Show();
+                Call(form, "barButtonItem7_ItemClick", null, null);
+                DataSet municipal = form.dsProspect;
+                municipal.Tables["maticni_podaci"].Rows[0]["pun_naziv_izdavaoca"] = "Opština";
+                XtraTabPage akcije = (XtraTabPage)Field(form, "xtraTabPage16");
+                Assert.False(akcije.PageVisible);
+
+                Answer(" Zatvaranje informatora", DialogResult.Cancel);
+                Call(form, "Firma_ItemClick", null, null);
+                Assert.Same(municipal, form.dsProspect);
+                Assert.Equal("Opština", municipal.Tables["maticni_podaci"].Rows[0]["pun_naziv_izdavaoca"]);
+                Assert.False(akcije.PageVisible);
+
+                Answer(" Zatvaranje informatora", DialogResult.OK);
+                Call(form, "Firma_ItemClick", null, null);
+                Assert.Equal("prospekt_preduzece", form.dsProspect.DataSetName);
+                Assert.True(akcije.PageVisible);
+            }
+        }
+
+        /// <summary>
+        /// Gives the answer to the next message box with this caption, as the user does.
+        /// </summary>
+        static void Answer(string caption, DialogResult answer)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (sender, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == caption);
+                if (box != null)
+                {
+                    timer.Dispose();
+                    box.DialogResult = answer;
+                }
+            };
+            timer.Start();
         }
 
         [Fact]
