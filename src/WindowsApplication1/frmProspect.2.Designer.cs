@@ -1741,7 +1741,7 @@ namespace WindowsApplication1
             // 
             // openFileDialog1
             // 
-            this.openFileDialog1.Filter = "XML informator  | *.XML";
+            this.openFileDialog1.Filter = "XML informator  | *.XML;*.xml";
             this.openFileDialog1.FileOk += new System.ComponentModel.CancelEventHandler(this.openFileDialog1_FileOk);
             // 
             // saveFileDialog1
@@ -1756,7 +1756,7 @@ namespace WindowsApplication1
             // 
             // dialogSaveAs
             // 
-            this.dialogSaveAs.Filter = "XML informator | *.XML";
+            this.dialogSaveAs.Filter = "XML informator | *.XML;*.xml";
             this.dialogSaveAs.FileOk += new System.ComponentModel.CancelEventHandler(this.dialogSaveAs_FileOk);
             // 
             // DeleteRow
