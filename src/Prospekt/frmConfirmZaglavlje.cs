@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
@@ -24,10 +25,18 @@ namespace Prospekt
             InitializeComponent();
 
             vGridZaglavlje.DataSource = dataSource;
-            foreach (BaseRow row in vGridZaglavlje.Rows)
+            // The row headers get the width of the longest caption, and the form grows to show them.
+            int width = 0;
+            using (Graphics graphics = vGridZaglavlje.CreateGraphics())
             {
-                row.Properties.Caption = GetCaption(row.Properties.FieldName);
+                foreach (BaseRow row in vGridZaglavlje.Rows)
+                {
+                    row.Properties.Caption = GetCaption(row.Properties.FieldName);
+                    width = Math.Max(width, graphics.MeasureString(row.Properties.Caption, vGridZaglavlje.Font).ToSize().Width);
+                }
             }
+            vGridZaglavlje.RowHeaderWidth = width + 12;
+            Width += Math.Max(0, vGridZaglavlje.RowHeaderWidth + vGridZaglavlje.RecordWidth + SystemInformation.VerticalScrollBarWidth - vGridZaglavlje.ClientSize.Width);
         }
 
         /// <summary>
