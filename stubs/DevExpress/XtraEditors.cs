@@ -501,10 +501,12 @@ namespace DevExpress.XtraEditors
 
     public class ImageListBoxItemCollection
     {
+        private readonly ListBox owner;
         private readonly ListBox.ObjectCollection items;
 
-        internal ImageListBoxItemCollection(ListBox.ObjectCollection items)
+        internal ImageListBoxItemCollection(ListBox owner, ListBox.ObjectCollection items)
         {
+            this.owner = owner;
             this.items = items;
         }
 
@@ -518,8 +520,11 @@ namespace DevExpress.XtraEditors
             items.Add(new ImageListBoxItem(value, imageIndex));
         }
 
+        // Leaves no selection, and raises SelectedIndexChanged when there was one, which Mono's
+        // ListBox does not do on its own.
         public void Clear()
         {
+            owner.SelectedIndex = -1;
             items.Clear();
         }
     }
@@ -532,7 +537,7 @@ namespace DevExpress.XtraEditors
 
         public ImageListBoxControl()
         {
-            items = new ImageListBoxItemCollection(base.Items);
+            items = new ImageListBoxItemCollection(this, base.Items);
             DrawMode = DrawMode.OwnerDrawFixed;
             BackColor = SystemColors.Window;
         }

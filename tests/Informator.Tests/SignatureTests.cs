@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Xml;
+using DevExpress.XtraEditors;
 using Prospekt;
 using Xunit;
 using static Informator.Tests.Private;
@@ -105,6 +106,11 @@ namespace Informator.Tests
                 Sign( form, 1, "Petar Petrović" );
                 Sign( form, 3, "Jovan Jovanović" );
 
+                // The selected signature shows in the detail pane until it is deleted.
+                ImageListBoxControl list = (ImageListBoxControl)Field( form, "ilbSignatures" );
+                list.SelectedIndex = 0;
+                Assert.NotEqual( "", ( (MemoEdit)Field( form, "txeStatus" ) ).EditValue );
+
                 // What "Obriši potpis" does after its question.
                 SignatureElement first = Signatures( form )[0];
                 first.SignatureXMLElement.ParentNode.RemoveChild( first.SignatureXMLElement );
@@ -114,6 +120,8 @@ namespace Informator.Tests
 
                 Assert.Equal( "Svi potpisi su validni", Call( form, "ValidateSignatures" ) );
                 Assert.False( MandatoryRoles( form )[1] );
+                Assert.Equal( -1, list.SelectedIndex );
+                Assert.Equal( "", ( (MemoEdit)Field( form, "txeStatus" ) ).EditValue );
             }
 
             using( frmPrikazPotpisa reloaded = Open( file ) )
