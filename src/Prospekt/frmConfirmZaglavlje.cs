@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
@@ -25,17 +24,12 @@ namespace Prospekt
             InitializeComponent();
 
             vGridZaglavlje.DataSource = dataSource;
-            // The row headers get the width of the longest caption, and the form grows to show them.
-            int width = 0;
-            using (Graphics graphics = vGridZaglavlje.CreateGraphics())
+            foreach (BaseRow row in vGridZaglavlje.Rows)
             {
-                foreach (BaseRow row in vGridZaglavlje.Rows)
-                {
-                    row.Properties.Caption = GetCaption(row.Properties.FieldName);
-                    width = Math.Max(width, graphics.MeasureString(row.Properties.Caption, vGridZaglavlje.Font).ToSize().Width);
-                }
+                row.Properties.Caption = GetCaption(row.Properties.FieldName);
             }
-            vGridZaglavlje.RowHeaderWidth = width + 12;
+            // The row headers get the width of the longest caption, and the form grows to show them.
+            vGridZaglavlje.RowHeaderWidth = WindowsApplication1.frmProspect.MinRowHeaderWidth(vGridZaglavlje);
             Width += Math.Max(0, vGridZaglavlje.RowHeaderWidth + vGridZaglavlje.RecordWidth + SystemInformation.VerticalScrollBarWidth - vGridZaglavlje.ClientSize.Width);
         }
 

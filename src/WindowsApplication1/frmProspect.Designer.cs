@@ -349,7 +349,7 @@ namespace WindowsApplication1
                 xtraTabPage16.PageVisible = true;
         }
 
-        private int MinRowHeaderWidth(DevExpress.XtraVerticalGrid.VGridControl grid)
+        internal static int MinRowHeaderWidth(DevExpress.XtraVerticalGrid.VGridControl grid)
         {
             int max = 0;
             foreach (DevExpress.XtraVerticalGrid.Rows.BaseRow row in grid.Rows)
