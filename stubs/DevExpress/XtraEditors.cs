@@ -502,22 +502,20 @@ namespace DevExpress.XtraEditors
     public class ImageListBoxItemCollection
     {
         private readonly ListBox owner;
-        private readonly ListBox.ObjectCollection items;
 
-        internal ImageListBoxItemCollection(ListBox owner, ListBox.ObjectCollection items)
+        internal ImageListBoxItemCollection(ListBox owner)
         {
             this.owner = owner;
-            this.items = items;
         }
 
         public ImageListBoxItem this[int index]
         {
-            get { return (ImageListBoxItem)items[index]; }
+            get { return (ImageListBoxItem)owner.Items[index]; }
         }
 
         public void Add(object value, int imageIndex)
         {
-            items.Add(new ImageListBoxItem(value, imageIndex));
+            owner.Items.Add(new ImageListBoxItem(value, imageIndex));
         }
 
         // Leaves no selection, and raises SelectedIndexChanged when there was one, which Mono's
@@ -525,7 +523,7 @@ namespace DevExpress.XtraEditors
         public void Clear()
         {
             owner.SelectedIndex = -1;
-            items.Clear();
+            owner.Items.Clear();
         }
     }
 
@@ -537,7 +535,7 @@ namespace DevExpress.XtraEditors
 
         public ImageListBoxControl()
         {
-            items = new ImageListBoxItemCollection(this, base.Items);
+            items = new ImageListBoxItemCollection(this);
             DrawMode = DrawMode.OwnerDrawFixed;
             BackColor = SystemColors.Window;
         }
