@@ -127,9 +127,9 @@ namespace Prospekt
         }
         /// <summary>
         /// Throws FormatException on two operands in a row, an operand or ")" directly before "(",
-        /// an operator directly before ")", an operand or "(" directly after ")", or an unequal
-        /// count of parentheses. Operator placement is otherwise not checked here and is caught
-        /// later by the stack checks in Calculate.
+        /// an operator directly before ")", an operand or "(" directly after ")", a ")" before its
+        /// "(", or an unequal count of parentheses. Operator placement is otherwise not checked
+        /// here and is caught later by the stack checks in Calculate.
         /// </summary>
         public bool Validate(List<string> tokens)
         {
@@ -159,6 +159,8 @@ namespace Prospekt
                 if (tokens[i] == rightParenthesis)
                 {
                     parenthesisCounter--;
+                    if (parenthesisCounter < 0)
+                        throw new FormatException(string.Format("There is a right parenthesis without its left parenthesis at postition: {0}", i));
 
                     if (i > 0)
                     {

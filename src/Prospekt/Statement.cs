@@ -83,7 +83,7 @@ namespace Prospekt
                     {
                         // Example: for "a<=b", "<=" is at 1 and "<" is at 1, so distance is 0 and
                         // lengthBalance is -1. "<=" stays and "<" is skipped.
-                        int operatorDistance = Math.Sign(position - operatorPosition);
+                        int operatorDistance = position - operatorPosition;
                         int lengthBalance = Math.Sign(operatorDistance + op.Length - foundOperator.Length);
                         if (operatorDistance * lengthBalance > 0)
                         {

@@ -188,8 +188,10 @@ namespace Prospekt
                 // without one throws here, and btnOK_Click turns that into a message box with no
                 // signing.
                 String val = element.Attributes["Id"].Value;
-                // Strips the fixed prefix, so "signatureID7" gives 7. Ids that don't parse as an
-                // integer after the prefix are skipped and never raise the maximum.
+                // Strips the fixed prefix, so "signatureID7" gives 7. Ids without the prefix, or
+                // that don't parse as an integer after it, are skipped and never raise the maximum.
+                if (!val.StartsWith(signatureIDPrefix))
+                    continue;
                 val = val.Substring(signatureIDPrefix.Length);
                 int intVal;
                 if (int.TryParse(val, out intVal))

@@ -91,9 +91,19 @@ namespace Prospekt
             // themselves.
             var thread = new Thread( () =>
                 {
-                    SetWaitStatus( true );
-                    LoadXMLDocumentData( clearSignatures );
-                    SetWaitStatus( false );
+                    try
+                    {
+                        SetWaitStatus( true );
+                        LoadXMLDocumentData( clearSignatures );
+                    }
+                    catch( Exception ex )
+                    {
+                        ShowMessage( ex.ToString() );
+                    }
+                    finally
+                    {
+                        SetWaitStatus( false );
+                    }
                 } );
             thread.Start();
         }
@@ -200,9 +210,9 @@ namespace Prospekt
         private void LoadXml( string filePath )
         {
             prospectXml = new XmlDocument();
-            // Whitespace is dropped when the file is loaded. Signatures are then computed over,
-            // and the file saved from, this form of the document.
-            prospectXml.PreserveWhitespace = false;
+            // Whitespace is kept as it is in the file, so signatures cover, and the file is saved
+            // in, the form that other verifiers read.
+            prospectXml.PreserveWhitespace = true;
             prospectXml.Load( filePath );
         }
 
@@ -247,6 +257,7 @@ namespace Prospekt
                 var signingThread = new Thread( new ThreadStart( action ) );
                 signingThread.Start();
             }
+            signingForm.Dispose();
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
+using System.Security.Cryptography.Xml;
 using System.Xml;
 using DevExpress.XtraEditors;
 using Prospekt;
@@ -130,6 +131,26 @@ namespace Informator.Tests
                 Assert.Equal( 3, remaining.SignerRoleID );
                 Assert.Equal( 0, remaining.ImageIndex );
             }
+        }
+
+        [Fact]
+        public void IndentedProspectusKeepsItsFormAndItsSignatureVerifiesAsWritten()
+        {
+            string indented = Prospectus.Replace( "<zaglavlje>", "\n  <zaglavlje>\n    " ).Replace( "<bilans_stanja>", "\n  <bilans_stanja>" );
+            File.WriteAllText( file, indented );
+            using( frmPrikazPotpisa form = Open( file ) )
+            {
+                Sign( form, 1, "Petar Petrović" );
+            }
+
+            // The file keeps its lines, and a verifier that reads it as written accepts the signature.
+            Assert.StartsWith( indented.Replace( "</prospekt>", "" ), File.ReadAllText( file ) );
+            XmlDocument signed = new XmlDocument { PreserveWhitespace = true };
+            signed.Load( file );
+            SignedXml verifier = new SignedXml( signed );
+            verifier.SafeCanonicalizationMethods.Add( SignedXml.XmlDsigXPathTransformUrl );
+            verifier.LoadXml( (XmlElement)signed.DocumentElement.SelectSingleNode( "*[local-name() = 'Signature']" ) );
+            Assert.True( verifier.CheckSignature( certificate.Value, true ) );
         }
 
         static frmPrikazPotpisa Open( string path )
