@@ -306,20 +306,20 @@ namespace WindowsApplication1
                 vOstaliObj.DataSource = dsProspect.Tables["objekat"];
             }
 
-            // This grid was bound above to "obveznice". Whichever of the two tables is bound last
-            // is the one shown.
-            vObveznice.DataSource = null;
-            vObveznice.Rows.Clear();
+            // This grid was bound above to "obveznice". A document with "obveznica" shows that
+            // table instead; otherwise the earlier binding stays.
             if (dsProspect.Tables["obveznica"] != null)
             {
+                vObveznice.DataSource = null;
+                vObveznice.Rows.Clear();
                 vObveznice.DataSource = dsProspect.Tables["obveznica"];
             }
 
-            vDerivati.DataSource = null;
-            vDerivati.Rows.Clear();
             //derivati
             if (dsProspect.Tables["finansijski_derivat"] != null)
             {
+                vDerivati.DataSource = null;
+                vDerivati.Rows.Clear();
                 vDerivati.DataSource = dsProspect.Tables["finansijski_derivat"];
             }
              
@@ -365,8 +365,9 @@ namespace WindowsApplication1
                 tbPokazateljUkupnihTroškova.Text = dsProspect.Tables["pokazatelj_ukupnih_troskova"].Rows[0][0].ToString();
             }
 
-            // The fund description is only written when the table has rows. Otherwise the text box
-            // keeps its current contents.
+            // The fund description is held the same way; a table with no rows leaves the box
+            // blank.
+            tbFondDescription.Text = null;
             if ((dsProspect.Tables["kratak_opis_fonda"] != null) &&
                (dsProspect.Tables["kratak_opis_fonda"].Rows.Count > 0))
             {
@@ -408,10 +409,10 @@ namespace WindowsApplication1
                     else break;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
-               
+                // The caller shows the error and stops instead of going on with stale data.
+                throw;
             }
         }
 

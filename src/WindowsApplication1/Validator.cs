@@ -226,7 +226,7 @@ namespace WindowsApplication1
         private void ValidateStatement()
         {
             // The statement is the first column of the first row of the izjave table.
-            if (!prospectus.Tables.Contains("izjave") || prospectus.Tables["izjave"].Rows.Count == 0 || prospectus.Tables["izjave"].Rows[0][0] == null)
+            if (!prospectus.Tables.Contains("izjave") || prospectus.Tables["izjave"].Rows.Count == 0 || prospectus.Tables["izjave"].Rows[0][0] == DBNull.Value)
             {
                 prospectusErrors.Add("Ne postoji izjava u Informatoru. Snimite Informator.");
                 return;
@@ -426,7 +426,7 @@ namespace WindowsApplication1
         /// <summary>
         /// For the fund balance, net assets (total assets minus liabilities) must equal the sum of
         /// the capital items. For example, 1000 - 400 = 600 passes against 300 + 100 + 100 + 50 +
-        /// 50. The comparison is an exact double comparison.
+        /// 50. The amounts are compared as decimals, so cents that balance compare equal.
         /// </summary>
         private void ValidateZIFSum(DataView dv, string date)
         { 
@@ -437,11 +437,11 @@ namespace WindowsApplication1
 
                     // If no row matches the filter, dv[0] throws. That exception, like a parse
                     // failure, ends up as an error message through the catch below.
-                    double neto_imovina = double.Parse(dv[0]["ukupna_imovina"].ToString())- double.Parse(dv[0]["obaveze"].ToString());
+                    decimal neto_imovina = decimal.Parse(dv[0]["ukupna_imovina"].ToString())- decimal.Parse(dv[0]["obaveze"].ToString());
 
-                    double imovina = double.Parse(dv[0]["osnovni_kapital"].ToString()) + double.Parse(dv[0]["emisiona_premija"].ToString())
-                        + double.Parse(dv[0]["rezerve"].ToString()) + double.Parse(dv[0]["zadrzani_realizovani_dobitak_od_ulaganja"].ToString())
-                        + double.Parse(dv[0]["kumulirani_nerealizovani_dobitak_od_ulaganja"].ToString());
+                    decimal imovina = decimal.Parse(dv[0]["osnovni_kapital"].ToString()) + decimal.Parse(dv[0]["emisiona_premija"].ToString())
+                        + decimal.Parse(dv[0]["rezerve"].ToString()) + decimal.Parse(dv[0]["zadrzani_realizovani_dobitak_od_ulaganja"].ToString())
+                        + decimal.Parse(dv[0]["kumulirani_nerealizovani_dobitak_od_ulaganja"].ToString());
 
                     if (neto_imovina != imovina)
                     {
@@ -1054,7 +1054,7 @@ namespace WindowsApplication1
 
         public virtual DialogResult ErrorMessage(string message)
         {
-           return  MessageBox.Show(string.Format( message), String.Format("Primer d.o.o. - Greška"),
+           return  MessageBox.Show(message, String.Format("Primer d.o.o. - Greška"),
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 

@@ -78,7 +78,7 @@ namespace WindowsApplication1
                         node.Value = null;
                         att = nod.OwnerDocument.CreateAttribute("xsi:nil");
                         att.Value = "true";
-                        node.Attributes.Append(att);
+                        nod.Attributes.Append(att);
                     }
                 }
                 if (node.Value != null && node.Value.Contains("T00:00:00"))
@@ -88,7 +88,7 @@ namespace WindowsApplication1
                         node.Value = dateOut.ToString("yyyy-MM-dd");
                 }
                 if (!node.HasChildNodes)
-                    break;
+                    continue;
                 else
                     ClearDate(node);
             }
@@ -750,8 +750,9 @@ namespace WindowsApplication1
                 LoadProspect();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                DevExpress.XtraEditors.XtraMessageBox.Show(ex.Message);
             }
         }
 

@@ -133,6 +133,7 @@ namespace WindowsApplication1
 
                 frmToolboxShow formula = new frmToolboxShow(expression);
                 formula.ShowDialog();
+                formula.Dispose();
             }
             catch (Exception ex)
             {
@@ -339,6 +340,7 @@ namespace WindowsApplication1
                 this.ProspectFile = form.ProspectusFilePath;
                 LoadProspect();
             }
+            form.Dispose();
         }
 
         protected override void Dispose(bool disposing)

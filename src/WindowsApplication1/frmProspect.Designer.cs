@@ -102,10 +102,10 @@ namespace WindowsApplication1
                 vVaranti.UpdateFocusedRecord();
 
                 if (!String.IsNullOrEmpty(tbPokazateljUkupnihTroškova.Text))
-                    tbPokazateljUkupnihTroškova.Text.Trim();
+                    tbPokazateljUkupnihTroškova.Text = tbPokazateljUkupnihTroškova.Text.Trim();
                 
                 if (!String.IsNullOrEmpty(tbFondDescription.Text))
-                    tbFondDescription.Text.Trim();
+                    tbFondDescription.Text = tbFondDescription.Text.Trim();
 
                 if (dsProspect.Tables.Contains("pokazatelj_ukupnih_troskova") && !String.IsNullOrEmpty(tbPokazateljUkupnihTroškova.Text))
                 {
@@ -113,7 +113,9 @@ namespace WindowsApplication1
                         dsProspect.Tables["pokazatelj_ukupnih_troskova"].Rows.Add(tbPokazateljUkupnihTroškova.Text);
                     else
                         dsProspect.Tables["pokazatelj_ukupnih_troskova"].Rows[0][0] = tbPokazateljUkupnihTroškova.Text;
-
+                }
+                if (dsProspect.Tables.Contains("kratak_opis_fonda"))
+                {
                     if (dsProspect.Tables["kratak_opis_fonda"].Rows.Count == 0 &&
                         !String.IsNullOrEmpty(tbFondDescription.Text))
                         dsProspect.Tables["kratak_opis_fonda"].Rows.Add(tbFondDescription.Text);
@@ -156,7 +158,8 @@ namespace WindowsApplication1
                     if (drow["total"] == null || drow["total"].ToString() != "True")
                     {
                         drow["total"] = false;
-                        total += double.Parse(drow["procenat"].ToString());
+                        if (drow["procenat"] != DBNull.Value)
+                            total += double.Parse(drow["procenat"].ToString());
                     }
                 }
             }
@@ -225,7 +228,6 @@ namespace WindowsApplication1
             vBilansStanjaAktivaKont2021.EndUpdate();
             vZemljiste.EndUpdate();
             vNapomenaIzdavaoca.EndUpdate();
-            vStatement.EndUpdate();
             vStatement.EndUpdate();
             vGridControlZaglavnje.EndUpdate();
             vTeret.EndUpdate();

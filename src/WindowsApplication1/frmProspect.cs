@@ -240,7 +240,7 @@ namespace WindowsApplication1
             // formats as 1.234,5.
             numFormat.NumberGroupSeparator = ".";
             numFormat.NumberDecimalSeparator = ",";
-            numFormat.CurrencyGroupSeparator = ",";
+            numFormat.CurrencyGroupSeparator = ".";
             numFormat.CurrencyDecimalSeparator = ",";
 			// Both paths are under the user's temp folder; the installer file sits in its own
 			// subfolder there.
@@ -273,6 +273,7 @@ namespace WindowsApplication1
                     frmZagglavlje = new Prospekt.frmConfirmZaglavlje(this.vGridControlZaglavnje.DataSource);
                     frmZagglavlje.EventConfirm += new EventHandler(frmZagglavlje_EventConfirm);
                     frmZagglavlje.ShowDialog();
+                    frmZagglavlje.Dispose();
                 }
             }
             catch (Exception ex)
@@ -633,9 +634,11 @@ namespace WindowsApplication1
             try
             {
                 XmlSchema schema;
-                System.Xml.XmlReader reader = XmlReader.Create(schemaPath);
-                ValidationEventHandler eventHandler = new ValidationEventHandler(ValidationEventHandler);
-                schema = XmlSchema.Read(reader, eventHandler);
+                using (System.Xml.XmlReader reader = XmlReader.Create(schemaPath))
+                {
+                    ValidationEventHandler eventHandler = new ValidationEventHandler(ValidationEventHandler);
+                    schema = XmlSchema.Read(reader, eventHandler);
+                }
 
                 System.Xml.XmlDocument xdoc = new System.Xml.XmlDocument();
                 XmlReaderSettings settings = new XmlReaderSettings();

@@ -161,6 +161,39 @@ namespace Informator.Tests
         }
 
         [Fact]
+        public void FundWithCentsAndADescriptionOnlyValidatesSavesAndTheNextLoadClearsTheDescription()
+        {
+            using (frmProspect form = new frmProspect())
+            {
+                form.Show();
+                Call(form, "barButtonItem6_ItemClick", null, null);
+                DataSet ds = form.dsProspect;
+                FillMasterData(ds, "pun_naziv_fonda", "Fond Alfa");
+                ds.Tables["zaglavlje"].Rows[0]["bilans_stanja_msfi"] = true;
+                // 500.70 - 100.40 balances 200.10 + 100.20 + 100, which doubles do not add up to.
+                ds.Tables["bilans_stanja_msfi"].Rows.Add(new DateTime(2023, 12, 31), 500.70m, 100.40m, 200.10m, 100.20m, 100m, 0m, 0m);
+                // The description is given, the cost ratio is not.
+                Control description = (Control)Field(form, "tbFondDescription");
+                description.Text = "Otvoreni fond";
+
+                Assert.Null(ValidateAsTheFormDoes(form));
+                form.ProspectFile = Path.Combine(folder, "fond.xml");
+                Call(form, "barButtonItem5_ItemClick", null, null);
+                Assert.Equal("Otvoreni fond", form.dsProspect.Tables["kratak_opis_fonda"].Rows[0][0]);
+                Assert.Contains("Neto imovina se ne slaze", Broken(form.ProspectFile, "bilans_stanja_msfi", "rezerve", "100.01"));
+
+                // Another fund's file without a description.
+                XmlDocument other = new XmlDocument();
+                other.Load(form.ProspectFile);
+                other.DocumentElement.RemoveChild(other.DocumentElement.SelectSingleNode("kratak_opis_fonda"));
+                form.ProspectFile = Path.Combine(folder, "drugi-fond.xml");
+                other.Save(form.ProspectFile);
+                Call(form, "LoadProspect");
+                Assert.Equal("", description.Text);
+            }
+        }
+
+        [Fact]
         public void BrokenSumCheckEqualityAndRestrictionAreReported()
         {
             string valid;
@@ -192,19 +225,10 @@ namespace Informator.Tests
         /// </summary>
         internal static void Fill(DataSet ds)
         {
-            DataRow header = ds.Tables["zaglavlje"].Rows[0];
-            header["maticni_broj"] = "07654321";
-            header["ovlasceno_lice_izjava"] = "Petar Petrović";
-            header["odgovorno_lice_izjava"] = "Jovana Jovanović";
-            header["ovlasceno_lice_prospekt"] = "Ana Anić";
-            DataRow data = ds.Tables["maticni_podaci"].Rows[0];
-            data["pun_naziv_izdavaoca"] = "Alfa a.d. Beograd";
-            data["maticni_broj"] = "07654321";
-            data["sifra_delatnosti"] = "6419";
-            data["naziv_korporativnog_agenta"] = "Beta broker a.d.";
+            FillMasterData(ds, "pun_naziv_izdavaoca", "Alfa a.d. Beograd");
             foreach (string table in Set("preduzece", "mse"))
             {
-                header[table] = true;
+                ds.Tables["zaglavlje"].Rows[0][table] = true;
             }
             foreach (int year in new[] { 2022, 2023 })
             {
@@ -213,6 +237,23 @@ namespace Informator.Tests
                 ds.Tables["bilans_stanja_pasiva_mse"].Rows.Add(date, 82m, 70.5m);
                 ds.Tables["bilans_uspeha_mse"].Rows.Add(date, 100m, 130m);
             }
+        }
+
+        /// <summary>
+        /// The header's signers and the master data, with the issuer's or fund's name in its column.
+        /// </summary>
+        static void FillMasterData(DataSet ds, string nameColumn, string name)
+        {
+            DataRow header = ds.Tables["zaglavlje"].Rows[0];
+            header["maticni_broj"] = "07654321";
+            header["ovlasceno_lice_izjava"] = "Petar Petrović";
+            header["odgovorno_lice_izjava"] = "Jovana Jovanović";
+            header["ovlasceno_lice_prospekt"] = "Ana Anić";
+            DataRow data = ds.Tables["maticni_podaci"].Rows[0];
+            data[nameColumn] = name;
+            data["maticni_broj"] = "07654321";
+            data["sifra_delatnosti"] = "6419";
+            data["naziv_korporativnog_agenta"] = "Beta broker a.d.";
         }
 
         /// <summary>
