@@ -645,8 +645,11 @@ namespace WindowsApplication1
                             if (!string.IsNullOrEmpty(row.Properties.FieldName) &&  CheckIsCalcualteColumn(row.Properties.FieldName, (DataTable)vGrid.DataSource))
                             {
                                 row.Properties.Row.Appearance.BackColor = Color.LightYellow;
-                                Font font = new Font(row.Properties.Row.Appearance.Font, FontStyle.Bold);
-                                row.Properties.Row.Appearance.Font = font;
+                                if (!row.Properties.Row.Appearance.Font.Bold)
+                                {
+                                    Font font = new Font(row.Properties.Row.Appearance.Font, FontStyle.Bold);
+                                    row.Properties.Row.Appearance.Font = font;
+                                }
                                 if (((DataTable)vGrid.DataSource).Columns[row.Properties.FieldName] != null)
                                     row.Tag = ((DataTable)vGrid.DataSource).Columns[row.Properties.FieldName].Expression;
                             }

@@ -385,7 +385,8 @@ namespace WindowsApplication1
                             if (node.Attributes["zalvitro:readonly"] != null)
                             {
                                 var column_name = node.Attributes["name"].Value;
-                                dsProspect.Tables[table_name].Columns[column_name].ReadOnly = true;
+                                if (dsProspect.Tables.Contains(table_name) && dsProspect.Tables[table_name].Columns.Contains(column_name))
+                                    dsProspect.Tables[table_name].Columns[column_name].ReadOnly = true;
                             }
                             if (node.Attributes["zalvitro:sum"] != null)
                             {
