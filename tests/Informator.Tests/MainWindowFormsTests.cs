@@ -151,27 +151,7 @@ namespace Informator.Tests
             frmProspect form = new frmProspect();
             form.Show();
             Call(form, "Firma_ItemClick", null, null);
-            DataSet ds = form.dsProspect;
-            DataRow header = ds.Tables["zaglavlje"].Rows[0];
-            header["maticni_broj"] = "07654321";
-            header["ovlasceno_lice_izjava"] = "Petar Petrović";
-            header["odgovorno_lice_izjava"] = "Jovana Jovanović";
-            header["ovlasceno_lice_prospekt"] = "Ana Anić";
-            header["bilans_stanja_aktiva_mse"] = true;
-            header["bilans_stanja_pasiva_mse"] = true;
-            header["bilans_uspeha_mse"] = true;
-            DataRow data = ds.Tables["maticni_podaci"].Rows[0];
-            data["pun_naziv_izdavaoca"] = "Alfa a.d. Beograd";
-            data["maticni_broj"] = "07654321";
-            data["sifra_delatnosti"] = "6419";
-            data["naziv_korporativnog_agenta"] = "Beta broker a.d.";
-            foreach (int year in new[] { 2022, 2023 })
-            {
-                DateTime date = new DateTime(year, 12, 31);
-                ds.Tables["bilans_stanja_aktiva_mse"].Rows.Add(date, 102m, 50.5m);
-                ds.Tables["bilans_stanja_pasiva_mse"].Rows.Add(date, 82m, 70.5m);
-                ds.Tables["bilans_uspeha_mse"].Rows.Add(date, 100m, 130m);
-            }
+            SchemaTests.Fill(form.dsProspect);
             return form;
         }
 
