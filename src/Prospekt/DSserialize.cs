@@ -18,10 +18,10 @@ namespace Prospekt
     {
         private string version = "";
 
-        public static List<string> GetNillAtributest()
+        public static List<string> GetNillAttributes()
         {
             string path = Application.StartupPath + "\\schema\\common\\";
-            return GetNillAtributest(path);
+            return GetNillAttributes(path);
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace Prospekt
         /// </summary>
         /// <param name="path"></param>
         /// <returns></returns>
-        public static List<string> GetNillAtributest(string path)
+        public static List<string> GetNillAttributes(string path)
         {
             DirectoryInfo dir = new DirectoryInfo(path);
 
@@ -121,7 +121,7 @@ namespace Prospekt
             {
                 // Fills the nillable-name list that CheckIsExist reads, so it must run before any
                 // rows are written.
-                GetNillAtributest();
+                GetNillAttributes();
 
                 XmlDocument doc = new XmlDocument();
                 ds.GetXmlSchema();
@@ -134,15 +134,15 @@ namespace Prospekt
 
                 XmlElement root = doc.CreateElement(ds.DataSetName, null);
                 root.Attributes.Append(attr);
-                XmlNode artistNode = doc.AppendChild(root);
+                XmlNode rootNode = doc.AppendChild(root);
                 //Transaction
                 foreach (DataTable table in ds.Tables)
                 {
                     //TableRow
                     foreach (DataRow row in table.Rows)
                     {
-                        XmlNode rowElemenet = doc.CreateNode(XmlNodeType.Element, table.TableName, null);
-                        XmlNode rowNode = artistNode.AppendChild(rowElemenet);
+                        XmlNode rowElement = doc.CreateNode(XmlNodeType.Element, table.TableName, null);
+                        XmlNode rowNode = rootNode.AppendChild(rowElement);
                         //Columns
                         foreach (DataColumn column in table.Columns)
                         {

@@ -28,7 +28,7 @@ namespace Prospekt
         private DataObject propertiesObject;
 
         /// <summary>
-        /// Namespace of the elements that AddSignerer, AddSignerRole, AddSignerRoleName and
+        /// Namespace of the elements that AddSigner, AddSignerRole, AddSignerRoleName and
         /// AddTimeStamp write. It must be set before the first of them is called.
         /// </summary>
         public string PropertiesNamespace
@@ -77,7 +77,7 @@ namespace Prospekt
         /// <summary>
         /// Adds the signer's name to the signature properties
         /// </summary>
-        public void AddSignerer( string signerName )
+        public void AddSigner( string signerName )
         {
             AddProperty( SignerElementName, signerName );
         }

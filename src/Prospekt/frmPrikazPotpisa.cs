@@ -337,7 +337,7 @@ namespace Prospekt
                 }
 
                 signer.PropertiesNamespace = "http://www.stockexchange.example";
-                signer.AddSignerer( signerName );
+                signer.AddSigner( signerName );
                 signer.AddSignerRole( signerRole.ToString() );
                 // The role is stored both as a number and as its name. For example, role 3 maps to
                 // signerRoles[2], "Ovlasćeno lice - Informator". Reordering signerRoles changes

@@ -11,14 +11,14 @@ namespace Prospekt
     /// </summary>
     public partial class frmProspectPropeties : XtraForm
     {
-        public frmProspectPropeties(string nazivIzdavaoca, string createDate, string modifyDate, string operativnaSociijalnaKomisija, string filePath)
+        public frmProspectPropeties(string nazivIzdavaoca, string createDate, string modifyDate, string vrstaInformatora, string filePath)
         {
             InitializeComponent();
 
             lblNazivIzdavaoca.Text = nazivIzdavaoca;
             lblDatumKreiranja.Text = createDate;
             lblDatumIzmene.Text = modifyDate;
-            lblVrstaInformatora.Text = operativnaSociijalnaKomisija;
+            lblVrstaInformatora.Text = vrstaInformatora;
             lblPutanja.Text = filePath;
         }
 

@@ -132,8 +132,8 @@ namespace WindowsApplication1
                 // Depends on ValidateAgainstSchema having run first, because that step sets
                 // this.schema and this.schemaFile. LoadProspectus also copies the bse:* schema
                 // attributes into ExtendedProperties, and the checks below rely on them.
-                bool isaContentValidationCorrect = LoadProspectus(file);
-                if (!isaContentValidationCorrect)
+                bool isContentValidationCorrect = LoadProspectus(file);
+                if (!isContentValidationCorrect)
                 {
                     return false;
                 }
@@ -188,7 +188,7 @@ namespace WindowsApplication1
                     this.ValidateSums();
 
                     //Validacija bilansa stanja za ZIF
-                    Validate_StateBailans_ZIF("bilans_stanja_msfi");
+                    Validate_StateBilans_ZIF("bilans_stanja_msfi");
 
                     //Provera revizije i misljenja
                     this.ValidateAuditorOpinion();
@@ -315,7 +315,7 @@ namespace WindowsApplication1
         {
         }
         //funkcija koja obavlja validaciju u odnosu na sadrzja
-        public List<string> AnalyizeXmlDocument(System.IO.FileInfo file)
+        public List<string> AnalyzeXmlDocument(System.IO.FileInfo file)
         {
             try
             {
@@ -374,13 +374,13 @@ namespace WindowsApplication1
                 if (maticniPodaci.Rows.Count > 0)
                 {
                     //Uzimam vrednost sifre delatnosti
-                    string reader = Convert.ToString(maticniPodaci.Rows[0]["sifra_delatnosti"]);
+                    string sifraDelatnosti = Convert.ToString(maticniPodaci.Rows[0]["sifra_delatnosti"]);
 
                     bool retValue = true;
 
                     if (!retValue)
                     {
-                        this.prospectusErrors.Add(string.Format("Šifra delatnosti {0} nije pronađena u bazi podataka.", reader));
+                        this.prospectusErrors.Add(string.Format("Šifra delatnosti {0} nije pronađena u bazi podataka.", sifraDelatnosti));
                     }
 
                     return retValue;
@@ -462,7 +462,7 @@ namespace WindowsApplication1
         /// duplicate. When two rows share a date, each of them reports the duplicate, giving two
         /// messages.
         /// </summary>
-        private void Validate_StateBailans_ZIF(string bilansStanja)
+        private void Validate_StateBilans_ZIF(string bilansStanja)
         {
             if (string.IsNullOrEmpty(bilansStanja))
             {
@@ -1293,8 +1293,8 @@ namespace WindowsApplication1
 
                                 foreach (DataColumn column in table.Columns)
                                 {
-                                    System.Xml.XPath.XPathNavigator parenetTableNav = nav.CreateNavigator();
-                                    string parentName = parenetTableNav.MoveToParent() ? parenetTableNav.Name : string.Empty;
+                                    System.Xml.XPath.XPathNavigator parentTableNav = nav.CreateNavigator();
+                                    string parentName = parentTableNav.MoveToParent() ? parentTableNav.Name : string.Empty;
                                     if (column.ColumnName.Equals(nav.Name) && table.TableName.Equals(parentName))
                                     {
                                         dataColumnFound = column;
