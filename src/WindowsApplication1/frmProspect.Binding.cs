@@ -45,13 +45,13 @@ namespace WindowsApplication1
                 vBilansPasiva.DataSource = dsProspect.Tables["bilans_stanja_pasiva_msfi"];
             }
 
-            //بیلانس اکتیبو
-            vBliansAktiva.DataSource = null;
-            vBliansAktiva.Rows.Clear();
+            //bilans aktiva
+            vBilansAktiva.DataSource = null;
+            vBilansAktiva.Rows.Clear();
             if (dsProspect.Tables["bilans_stanja_aktiva_msfi"] != null)
             {
-                vBliansAktiva.Rows.Clear();
-                vBliansAktiva.DataSource = dsProspect.Tables["bilans_stanja_aktiva_msfi"];
+                vBilansAktiva.Rows.Clear();
+                vBilansAktiva.DataSource = dsProspect.Tables["bilans_stanja_aktiva_msfi"];
             }
             vBilansUspeha.DataSource = null;
             vBilansUspeha.Rows.Clear();
@@ -80,20 +80,20 @@ namespace WindowsApplication1
                 vBilansStanjaPasivaMSE.DataSource = dsProspect.Tables["bilans_stanja_pasiva_mse"];
             }
 
-            //بیلانس اکتیبو
-            vBilanstStanjaAktivaMSE.DataSource = null;
-            vBilanstStanjaAktivaMSE.Rows.Clear();
+            //bilans aktiva
+            vBilansStanjaAktivaMSE.DataSource = null;
+            vBilansStanjaAktivaMSE.Rows.Clear();
             if ((dsProspect.Tables.Contains("bilans_stanja_aktiva_mse")) && (dsProspect.Tables["bilans_stanja_aktiva_mse"] != null))
             {
-                vBilanstStanjaAktivaMSE.Rows.Clear();
-                vBilanstStanjaAktivaMSE.DataSource = dsProspect.Tables["bilans_stanja_aktiva_mse"];
+                vBilansStanjaAktivaMSE.Rows.Clear();
+                vBilansStanjaAktivaMSE.DataSource = dsProspect.Tables["bilans_stanja_aktiva_mse"];
             }
-            vBilansUpsehaMSE.DataSource = null;
-            vBilansUpsehaMSE.Rows.Clear();
+            vBilansUspehaMSE.DataSource = null;
+            vBilansUspehaMSE.Rows.Clear();
             if ((dsProspect.Tables.Contains("bilans_uspeha_mse")) && (dsProspect.Tables["bilans_uspeha_mse"] != null))
             {
-                vBilansUpsehaMSE.Rows.Clear();
-                vBilansUpsehaMSE.DataSource = dsProspect.Tables["bilans_uspeha_mse"];
+                vBilansUspehaMSE.Rows.Clear();
+                vBilansUspehaMSE.DataSource = dsProspect.Tables["bilans_uspeha_mse"];
             }
             vBilansStanjaMSE.DataSource = null;
             vBilansStanjaMSE.Rows.Clear();
@@ -112,7 +112,7 @@ namespace WindowsApplication1
                 vBilansStanjaKont2014.DataSource = dsProspect.Tables["bilans_stanja_kont2014"];
             }
 
-            //بیلانس پسیبو
+            //bilans pasiva
             vBilansStanjaPasivaKont2014.DataSource = null;
             vBilansStanjaPasivaKont2014.Rows.Clear();
             if ((dsProspect.Tables.Contains("bilans_stanja_pasiva_kont2014")) && (dsProspect.Tables["bilans_stanja_pasiva_kont2014"] != null))
@@ -121,7 +121,7 @@ namespace WindowsApplication1
                 vBilansStanjaPasivaKont2014.DataSource = dsProspect.Tables["bilans_stanja_pasiva_kont2014"];
             }
 
-            //بیلانس اکتیبو
+            //bilans aktiva
             vBilansStanjaAktivaKont2014.DataSource = null;
             vBilansStanjaAktivaKont2014.Rows.Clear();
             if ((dsProspect.Tables.Contains("bilans_stanja_aktiva_kont2014")) && (dsProspect.Tables["bilans_stanja_aktiva_kont2014"] != null))
@@ -146,7 +146,7 @@ namespace WindowsApplication1
                 vBilansStanjaKont2018.DataSource = dsProspect.Tables["bilans_stanja_kont2018"];
             }
 
-            //بیلانس پسیبو
+            //bilans pasiva
             vBilansStanjaPasivaKont2018.DataSource = null;
             vBilansStanjaPasivaKont2018.Rows.Clear();
             if ((dsProspect.Tables.Contains("bilans_stanja_pasiva_kont2018")) && (dsProspect.Tables["bilans_stanja_pasiva_kont2018"] != null))
@@ -155,7 +155,7 @@ namespace WindowsApplication1
                 vBilansStanjaPasivaKont2018.DataSource = dsProspect.Tables["bilans_stanja_pasiva_kont2018"];
             }
 
-            //بیلانس اکتیبو
+            //bilans aktiva
             vBilansStanjaAktivaKont2018.DataSource = null;
             vBilansStanjaAktivaKont2018.Rows.Clear();
             if ((dsProspect.Tables.Contains("bilans_stanja_aktiva_kont2018")) && (dsProspect.Tables["bilans_stanja_aktiva_kont2018"] != null))
@@ -180,7 +180,7 @@ namespace WindowsApplication1
                 vBilansStanjaPasivaKont2021.DataSource = dsProspect.Tables["bilans_stanja_pasiva_kont2021"];
             }
 
-            //بیلانس اکتیبو;
+            //bilans aktiva
             vBilansStanjaAktivaKont2021.DataSource = null;
             vBilansStanjaAktivaKont2021.Rows.Clear();
             if ((dsProspect.Tables.Contains("bilans_stanja_aktiva_kont2021")) && (dsProspect.Tables["bilans_stanja_aktiva_kont2021"] != null))
@@ -239,11 +239,11 @@ namespace WindowsApplication1
             {
                 vNapomenaIzdavaoca.DataSource = dsProspect.Tables["napomena_izdavaoca"];
             }
-            vGridControlZaglavnje.DataSource = null;
-            vGridControlZaglavnje.Rows.Clear();
+            vGridControlZaglavlje.DataSource = null;
+            vGridControlZaglavlje.Rows.Clear();
             if (dsProspect.Tables["zaglavlje"] != null)
             {
-                vGridControlZaglavnje.DataSource = dsProspect.Tables["zaglavlje"];
+                vGridControlZaglavlje.DataSource = dsProspect.Tables["zaglavlje"];
             }
             // Horizontal GridControls have no Rows collection, so they are only detached and
             // rebound.
@@ -422,7 +422,7 @@ namespace WindowsApplication1
         /// <param name="dtColumn"></param>
         /// <param name="dt"></param>
         /// <returns>true or false</returns>
-        bool CheckIsCalcualteColumn(string dtColumn, DataTable dt)
+        bool CheckIsCalculatedColumn(string dtColumn, DataTable dt)
         {
             // A column counts as calculated when it has an Expression. A column missing from the
             // table also returns true. For example, "a" with Expression "b*2" gives true, "a" with
@@ -446,7 +446,7 @@ namespace WindowsApplication1
             {
                 // For this prospect type, "neto_dobitak" always gets a fixed caption, which
                 // overrides any configured value.
-                if (prospecTypes == ProspectType.prospekt_od)
+                if (currentProspectType == ProspectType.prospekt_od)
                     if (key == "neto_dobitak")
                         return "Neto dobitak";
                
@@ -487,16 +487,16 @@ namespace WindowsApplication1
         /// <summary>
         /// tip polja u tabeli
         /// </summary>
-        /// <param name="fildName"></param>
+        /// <param name="fieldName"></param>
         /// <param name="dt"></param>
         /// <returns></returns>
-        Type GetFildType(string fildName, DataTable dt)
+        Type GetFieldType(string fieldName, DataTable dt)
         {
             // Returns null both when there is no table and when the column is unknown. Callers use
             // null to skip the row.
             if (dt == null) return null;
-            if (dt.Columns.Contains(fildName))
-                return dt.Columns[fildName].DataType;
+            if (dt.Columns.Contains(fieldName))
+                return dt.Columns[fieldName].DataType;
             return null;
         }
 
@@ -508,7 +508,7 @@ namespace WindowsApplication1
             // The "set editable" button stays enabled only while editing is locked, and the add
             // and delete row buttons stay enabled only while editing is unlocked.
             barSetEditable.Enabled = disableEdit;
-            brnAddRow.Enabled = !disableEdit;
+            btnAddRow.Enabled = !disableEdit;
             btnDeleteRow.Enabled = !disableEdit;
             // Relabelling, formatting and highlighting run over every grid whether or not editing
             // is locked.
@@ -519,13 +519,13 @@ namespace WindowsApplication1
         /// Reads the schema version from the first xs:appinfo node of the XSD that matches the
         /// prospect type, and stores it in the document's signature and metadata tables.
         /// </summary>
-        void CreteSingnature(ProspectType prospecType)
+        void CreateSignature(ProspectType prospectType)
         {
             try
             {
                 // Underscores in the enum name become hyphens, so "prospekt_od" loads
                 // "schema\prospekt-od.xsd" under the startup folder.
-                string filePath = Application.StartupPath + "\\schema\\" + prospecType.ToString().Replace("_", "-") + ".xsd";
+                string filePath = Application.StartupPath + "\\schema\\" + prospectType.ToString().Replace("_", "-") + ".xsd";
                 XmlDocument xsd = new XmlDocument();
                 xsd.Load(filePath);
                 XmlNodeList nlist = xsd.GetElementsByTagName("xs:appinfo");
@@ -608,14 +608,14 @@ namespace WindowsApplication1
                             string prospectname = (dt != null && dt.DataSet != null) ? dt.DataSet.DataSetName : null;
                             //----------------------------------------------------------------------------------------------------
                             row.Properties.Caption = GetCaption(row.Properties.Caption, tableName, prospectname);
-                            Type fildType = GetFildType(row.Properties.FieldName,
+                            Type fieldType = GetFieldType(row.Properties.FieldName,
                                 (DataTable)vGrid.DataSource);
                             // Rows with no field name, or whose field is not in the table, only
                             // get their caption. Formatting, height and highlighting are skipped.
-                            if (fildType == null) continue;
+                            if (fieldType == null) continue;
                             //----------------------------------------------------------------------------------------------------
-                            if (fildType != null)
-                                if ((fildType == typeof(double)) || (fildType == typeof(decimal)))
+                            if (fieldType != null)
+                                if ((fieldType == typeof(double)) || (fieldType == typeof(decimal)))
                                 {
                                     // Numbers get thousands separators and up to two decimals, and
                                     // zero is shown as plain "0". For example, 1234567.891 shows
@@ -642,7 +642,7 @@ namespace WindowsApplication1
                             }
                             //-----------------------------------------------------------------------------------------------------
                             //podesavanje boje read only polja
-                            if (!string.IsNullOrEmpty(row.Properties.FieldName) &&  CheckIsCalcualteColumn(row.Properties.FieldName, (DataTable)vGrid.DataSource))
+                            if (!string.IsNullOrEmpty(row.Properties.FieldName) &&  CheckIsCalculatedColumn(row.Properties.FieldName, (DataTable)vGrid.DataSource))
                             {
                                 row.Properties.Row.Appearance.BackColor = Color.LightYellow;
                                 if (!row.Properties.Row.Appearance.Font.Bold)

@@ -144,7 +144,7 @@ namespace WindowsApplication1
                 }
                 if (!string.IsNullOrEmpty(ProspectFile))
                 {
-                    CreteSingnature(GetProspectType(dsProspect.DataSetName));
+                    CreateSignature(GetProspectType(dsProspect.DataSetName));
                     dsProspect = CreateFromHeader(dsProspect, false);
                     Prospekt.DSserialize.DataSetToXML(dsProspect, ProspectFile, false);
                     LoadProspect();
@@ -214,7 +214,7 @@ namespace WindowsApplication1
                 {
                     if (!string.IsNullOrEmpty(dialogSaveAs.FileName))
                     {
-                        CreteSingnature(GetProspectType(dsProspect.DataSetName));
+                        CreateSignature(GetProspectType(dsProspect.DataSetName));
                         Prospekt.DSserialize.DataSetToXML(dsProspect, ProspectFile, false);
                         LoadProspect();
                     }
@@ -297,7 +297,7 @@ namespace WindowsApplication1
                 BindExpressionsForTable(prospectType, "bilans_uspeha_mse");
                 BindExpressionsForTable(prospectType, "bilans_stanja_aktiva_mse");
                 BindExpressionsForTable(prospectType, "bilans_stanja_pasiva_mse");
-                if (prospectType == ProspectType.prospekt_preduzece || this.prospecTypes == ProspectType.prospekt_municipal || prospectType == ProspectType.prospekt_banka || this.prospecTypes == ProspectType.prospekt_od)
+                if (prospectType == ProspectType.prospekt_preduzece || this.currentProspectType == ProspectType.prospekt_municipal || prospectType == ProspectType.prospekt_banka || this.currentProspectType == ProspectType.prospekt_od)
                 {               
                     BindExpressionsForTable(prospectType, "bilans_uspeha_kont2014");
                     BindExpressionsForTable(prospectType, "bilans_stanja_aktiva_kont2014");
@@ -422,8 +422,8 @@ namespace WindowsApplication1
             vBilansPasiva.Refresh();
             vBilansUspeha.Update();
             vBilansUspeha.Refresh();
-            vBliansAktiva.Update();
-            vBliansAktiva.Refresh();
+            vBilansAktiva.Update();
+            vBilansAktiva.Refresh();
         }
         private void barButtonItem2_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -437,7 +437,7 @@ namespace WindowsApplication1
                 if (!String.IsNullOrEmpty(ProspectFile))
                 {
                     FileInfo fi = new FileInfo(ProspectFile);
-                    String operativnaSociijalnaKomisija = dsProspect.DataSetName;
+                    String vrstaInformatora = dsProspect.DataSetName;
                     String nazivIzdavaoca;
                     if (dsProspect.DataSetName == "prospekt_zif")
                         nazivIzdavaoca = dsProspect.Tables["maticni_podaci"].Rows[0]["pun_naziv_fonda"].ToString();
@@ -445,7 +445,7 @@ namespace WindowsApplication1
                         nazivIzdavaoca = dsProspect.Tables["maticni_podaci"].Rows[0]["pun_naziv_izdavaoca"].ToString();
                     String modifyDate = fi.LastWriteTime.ToString();
                     String createDate = fi.CreationTime.ToString();
-                    Prospekt.frmProspectPropeties propForm = new Prospekt.frmProspectPropeties(nazivIzdavaoca, createDate, modifyDate, operativnaSociijalnaKomisija, ProspectFile);
+                    Prospekt.frmProspectPropeties propForm = new Prospekt.frmProspectPropeties(nazivIzdavaoca, createDate, modifyDate, vrstaInformatora, ProspectFile);
                     propForm.ShowDialog();
                 }
             }
@@ -484,7 +484,7 @@ namespace WindowsApplication1
             }
         }
 
-        private void vBliansAktiva_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
+        private void vBilansAktiva_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
         {
             try
             {

@@ -18,7 +18,7 @@ namespace WindowsApplication1
     {
         public DataSet dsProspect = new DataSet();
 
-        public frmProspect.ProspectType prospecTypes = ProspectType.prospekt_non;
+        public frmProspect.ProspectType currentProspectType = ProspectType.prospekt_non;
 
 
         public enum ProspectType
@@ -38,8 +38,8 @@ namespace WindowsApplication1
         /// <summary>
         /// Metoda za kreiranje prospekta
         /// </summary>
-        /// <param name="prospecType">Tip prospekta: municipal, banka, privredna, zif, fondovi i imovina</param>
-        private void CreateNewProspect(ProspectType prospecType)
+        /// <param name="prospectType">Tip prospekta: municipal, banka, privredna, zif, fondovi i imovina</param>
+        private void CreateNewProspect(ProspectType prospectType)
         {
             try
             {
@@ -55,7 +55,7 @@ namespace WindowsApplication1
                     }
                 }
 
-                prospecTypes = prospecType;
+                currentProspectType = prospectType;
                 
                 SetTabs();
 
@@ -63,7 +63,7 @@ namespace WindowsApplication1
                 // except municipal and bank.
                 xtraTabPage28.PageVisible = false;
 
-                if( prospecType== ProspectType.prospekt_municipal || prospecType == ProspectType.prospekt_banka)
+                if( prospectType== ProspectType.prospekt_municipal || prospectType == ProspectType.prospekt_banka)
                 {
                     xtraTabPage27.PageVisible = false;
                 }
@@ -80,7 +80,7 @@ namespace WindowsApplication1
                 // The schema file name comes from the enum name with underscores turned into
                 // hyphens, so prospekt_banka loads schema\prospekt-banka.xsd under the startup
                 // folder. Renaming an enum member changes which file is loaded.
-                String strPath = System.Windows.Forms.Application.StartupPath + "\\schema\\" + prospecType.ToString().Replace("_", "-") + ".xsd";
+                String strPath = System.Windows.Forms.Application.StartupPath + "\\schema\\" + prospectType.ToString().Replace("_", "-") + ".xsd";
                 LoadProspectusStructure(strPath);
 
 
@@ -103,13 +103,13 @@ namespace WindowsApplication1
 
                     // The header table gets exactly one row here. Later code reads and writes
                     // Rows[0] of zaglavlje without checking, so this row must exist before
-                    // CreteSingnature and the loop below.
+                    // CreateSignature and the loop below.
                     if (dt.TableName == "zaglavlje")
                     {
                         dt.Rows.Add(dt.NewRow());
                     }
 
-                    // maticni_podaci also starts with one row. brnAddRow_ItemClick refuses to add
+                    // maticni_podaci also starts with one row. btnAddRow_ItemClick refuses to add
                     // a second one.
                     if (dt.TableName == "maticni_podaci")
                     {
@@ -118,7 +118,7 @@ namespace WindowsApplication1
                     
                 }
 
-                CreteSingnature(prospecType);
+                CreateSignature(prospectType);
 
                 // Boolean header flags start as false. In SetNonNullColumns a false flag drops the
                 // mapped table from the required-field check, so a new prospectus starts with
@@ -139,13 +139,13 @@ namespace WindowsApplication1
                 // a matching EndUpdate below, and the two lists must stay paired when a grid is
                 // added.
                 vBilansPasiva.BeginUpdate();
-                vBliansAktiva.BeginUpdate();
+                vBilansAktiva.BeginUpdate();
                 vBilansUspeha.BeginUpdate();
                 vBilansStanja.BeginUpdate();
                 vBilansStanjaMSE.BeginUpdate();
                 vBilansStanjaPasivaMSE.BeginUpdate();
-                vBilanstStanjaAktivaMSE.BeginUpdate();
-                vBilansUpsehaMSE.BeginUpdate();
+                vBilansStanjaAktivaMSE.BeginUpdate();
+                vBilansUspehaMSE.BeginUpdate();
                 vBilansStanjaPasivaKont2014.BeginUpdate();
                 vBilansStanjaAktivaKont2014.BeginUpdate();
                 vBilansUspehaKont2014.BeginUpdate();
@@ -159,10 +159,10 @@ namespace WindowsApplication1
                 vBilansUspehaKont2021.BeginUpdate();
 
                 // The type is set again just before binding, because BindTables and the code after
-                // it read prospecTypes.
-                prospecTypes = prospecType;
+                // it read currentProspectType.
+                currentProspectType = prospectType;
                 BindData(dsProspect);
-                BindTables(prospecType);
+                BindTables(prospectType);
                 SetControls(false);
 
                 FormatColumns();
@@ -170,13 +170,13 @@ namespace WindowsApplication1
                 AddDeleteRow(Controls);
 
                 vBilansPasiva.EndUpdate();
-                vBliansAktiva.EndUpdate();
+                vBilansAktiva.EndUpdate();
                 vBilansUspeha.EndUpdate();
                 vBilansStanja.EndUpdate();
                 vBilansStanjaMSE.EndUpdate();
                 vBilansStanjaPasivaMSE.EndUpdate();
-                vBilanstStanjaAktivaMSE.EndUpdate();
-                vBilansUpsehaMSE.EndUpdate();
+                vBilansStanjaAktivaMSE.EndUpdate();
+                vBilansUspehaMSE.EndUpdate();
                 vBilansStanjaAktivaKont2014.EndUpdate();
                 vBilansStanjaPasivaKont2014.EndUpdate();
                 vBilansUspehaKont2014.EndUpdate();
@@ -190,7 +190,7 @@ namespace WindowsApplication1
                 vBilansUspehaKont2021.EndUpdate();
 
                 // The exchange-notes flag is stored as the lowercase string "false" and locked
-                // against editing. Only AddNapoemenaBerze sets it, and it unlocks the column just
+                // against editing. Only AddNapomenaBerze sets it, and it unlocks the column just
                 // for that write.
                 if (dsProspect.Tables.Contains("zaglavlje"))
                 {
@@ -245,13 +245,13 @@ namespace WindowsApplication1
 
                 string ss = System.Windows.Forms.Application.StartupPath + "\\schema\\Zif\\";
 
-                if (prospecTypes == ProspectType.prospekt_zif)
+                if (currentProspectType == ProspectType.prospekt_zif)
                 {
-                    dd = Prospekt.DSserialize.GetNillAtributest(ss);
+                    dd = Prospekt.DSserialize.GetNillAttributes(ss);
                 }
                 else
                 {
-                    dd = Prospekt.DSserialize.GetNillAtributest();
+                    dd = Prospekt.DSserialize.GetNillAttributes();
                 }
 
                 // AcceptChanges runs before Copy so that the copy has the same rows in the same
@@ -350,7 +350,7 @@ namespace WindowsApplication1
         /// is first resolved to the grid on its selected page. For a nested tab control, the first
         /// control of the inner selected page is used.
         /// </summary>
-        private void brnAddRow_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void btnAddRow_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
@@ -471,7 +471,7 @@ namespace WindowsApplication1
         /// flag to "true". The flag column is normally read-only, so it is unlocked only for this
         /// write and then locked again. Writing to it while it is read-only would throw.
         /// </summary>
-        private void AddNapoemenaBerze()
+        private void AddNapomenaBerze()
         {
             try
             {
@@ -535,22 +535,22 @@ namespace WindowsApplication1
             UpdateEditors();
 
 
-            vGridControlZaglavnje.FocusFirst();
-            vGridControlZaglavnje.CloseEditor();
-            vGridControlZaglavnje.UpdateFocusedRecord();
+            vGridControlZaglavlje.FocusFirst();
+            vGridControlZaglavlje.CloseEditor();
+            vGridControlZaglavlje.UpdateFocusedRecord();
 
             // The order matters. Grid tables are added first, then the exchange note, and only
             // then are changes accepted and the header-filtered copy serialised.
             dsProspect = AddTables(dsProspect); //dodavanje tabela u dataset
 
-            AddNapoemenaBerze(); //dodavanje napomene berze
+            AddNapomenaBerze(); //dodavanje napomene berze
 
             dsProspect.AcceptChanges();
 
             DataSet dsCopy = CreateFromHeader(dsProspect.Copy(), true);
 
             DSserialize.DataSetToXML(dsCopy, tempPath, true);
-            List<String> response = Validator.Instance().AnalyizeXmlDocument(inptXml);
+            List<String> response = Validator.Instance().AnalyzeXmlDocument(inptXml);
 
             try
             {
@@ -588,7 +588,7 @@ namespace WindowsApplication1
         /// </summary>
         private bool ValidateProspect(FileInfo prospectFile)
         {
-            List<String> response = Validator.Instance().AnalyizeXmlDocument(prospectFile);
+            List<String> response = Validator.Instance().AnalyzeXmlDocument(prospectFile);
             if (response != null)
             {
                 frmErrors form = new frmErrors(response);
@@ -606,180 +606,180 @@ namespace WindowsApplication1
         /// <summary>
         /// metoda koja dodaje tabele u dataset
         /// </summary>
-        /// <param name="dsPrpspekt"></param>
+        /// <param name="dsProspekt"></param>
         /// <returns></returns>
-        private DataSet AddTables(DataSet dsPrpspekt)
+        private DataSet AddTables(DataSet dsProspekt)
         {
 
             try
             {
 
-                if (vGridMaticniPodaci.DataSource != null && !dsPrpspekt.Tables.Contains((vGridMaticniPodaci.DataSource as DataTable).TableName) && (vGridMaticniPodaci.DataSource as DataTable).Rows.Count != 0)
+                if (vGridMaticniPodaci.DataSource != null && !dsProspekt.Tables.Contains((vGridMaticniPodaci.DataSource as DataTable).TableName) && (vGridMaticniPodaci.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vGridMaticniPodaci.DataSource as DataTable);
                 }
 
-                if (vBilansPasiva.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansPasiva.DataSource as DataTable).TableName) && (vBilansPasiva.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansPasiva.DataSource != null && !dsProspekt.Tables.Contains((vBilansPasiva.DataSource as DataTable).TableName) && (vBilansPasiva.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansPasiva.DataSource as DataTable);
                 }
 
 
-                if (vBilansUspeha.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansUspeha.DataSource as DataTable).TableName) && (vBilansUspeha.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansUspeha.DataSource != null && !dsProspekt.Tables.Contains((vBilansUspeha.DataSource as DataTable).TableName) && (vBilansUspeha.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansUspeha.DataSource as DataTable);
                 }
-                if (vBliansAktiva.DataSource != null && !dsPrpspekt.Tables.Contains((vBliansAktiva.DataSource as DataTable).TableName) && (vBliansAktiva.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansAktiva.DataSource != null && !dsProspekt.Tables.Contains((vBilansAktiva.DataSource as DataTable).TableName) && (vBilansAktiva.DataSource as DataTable).Rows.Count != 0)
                 {
-                    dsProspect.Tables.Add(vBliansAktiva.DataSource as DataTable);
+                    dsProspect.Tables.Add(vBilansAktiva.DataSource as DataTable);
                 }
             
 
-                if (vBilansStanjaPasivaMSE.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansStanjaPasivaMSE.DataSource as DataTable).TableName) && (vBilansStanjaPasivaMSE.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansStanjaPasivaMSE.DataSource != null && !dsProspekt.Tables.Contains((vBilansStanjaPasivaMSE.DataSource as DataTable).TableName) && (vBilansStanjaPasivaMSE.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansStanjaPasivaMSE.DataSource as DataTable);
                 }
-                if (vBilanstStanjaAktivaMSE.DataSource != null && !dsPrpspekt.Tables.Contains((vBilanstStanjaAktivaMSE.DataSource as DataTable).TableName) && (vBilanstStanjaAktivaMSE.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansStanjaAktivaMSE.DataSource != null && !dsProspekt.Tables.Contains((vBilansStanjaAktivaMSE.DataSource as DataTable).TableName) && (vBilansStanjaAktivaMSE.DataSource as DataTable).Rows.Count != 0)
                 {
-                    dsProspect.Tables.Add(vBilanstStanjaAktivaMSE.DataSource as DataTable);
+                    dsProspect.Tables.Add(vBilansStanjaAktivaMSE.DataSource as DataTable);
                 }
 
 
-                if (vBilansStanjaMSE.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansStanjaMSE.DataSource as DataTable).TableName) && (vBilansStanjaMSE.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansStanjaMSE.DataSource != null && !dsProspekt.Tables.Contains((vBilansStanjaMSE.DataSource as DataTable).TableName) && (vBilansStanjaMSE.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansStanjaMSE.DataSource as DataTable);
                 }
-                if (vBilansUpsehaMSE.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansUpsehaMSE.DataSource as DataTable).TableName) && (vBilansUpsehaMSE.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansUspehaMSE.DataSource != null && !dsProspekt.Tables.Contains((vBilansUspehaMSE.DataSource as DataTable).TableName) && (vBilansUspehaMSE.DataSource as DataTable).Rows.Count != 0)
                 {
-                    dsProspect.Tables.Add(vBilansUpsehaMSE.DataSource as DataTable);
+                    dsProspect.Tables.Add(vBilansUspehaMSE.DataSource as DataTable);
                 }
 
-                if (vBilansStanjaPasivaKont2014.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansStanjaPasivaKont2014.DataSource as DataTable).TableName) && (vBilansStanjaPasivaKont2014.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansStanjaPasivaKont2014.DataSource != null && !dsProspekt.Tables.Contains((vBilansStanjaPasivaKont2014.DataSource as DataTable).TableName) && (vBilansStanjaPasivaKont2014.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansStanjaPasivaKont2014.DataSource as DataTable);
                 }
-                if (vBilansStanjaAktivaKont2014.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansStanjaAktivaKont2014.DataSource as DataTable).TableName) && (vBilansStanjaAktivaKont2014.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansStanjaAktivaKont2014.DataSource != null && !dsProspekt.Tables.Contains((vBilansStanjaAktivaKont2014.DataSource as DataTable).TableName) && (vBilansStanjaAktivaKont2014.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansStanjaAktivaKont2014.DataSource as DataTable);
                 }
 
 
-                if (vBilansStanjaKont2014.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansStanjaKont2014.DataSource as DataTable).TableName) && (vBilansStanjaKont2014.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansStanjaKont2014.DataSource != null && !dsProspekt.Tables.Contains((vBilansStanjaKont2014.DataSource as DataTable).TableName) && (vBilansStanjaKont2014.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansStanjaKont2014.DataSource as DataTable);
                 }
-                if (vBilansUspehaKont2014.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansUspehaKont2014.DataSource as DataTable).TableName) && (vBilansUspehaKont2014.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansUspehaKont2014.DataSource != null && !dsProspekt.Tables.Contains((vBilansUspehaKont2014.DataSource as DataTable).TableName) && (vBilansUspehaKont2014.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansUspehaKont2014.DataSource as DataTable);
                 }
-                if (vBilansStanjaPasivaKont2018.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansStanjaPasivaKont2018.DataSource as DataTable).TableName) && (vBilansStanjaPasivaKont2018.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansStanjaPasivaKont2018.DataSource != null && !dsProspekt.Tables.Contains((vBilansStanjaPasivaKont2018.DataSource as DataTable).TableName) && (vBilansStanjaPasivaKont2018.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansStanjaPasivaKont2018.DataSource as DataTable);
                 }
-                if (vBilansStanjaAktivaKont2018.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansStanjaAktivaKont2018.DataSource as DataTable).TableName) && (vBilansStanjaAktivaKont2018.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansStanjaAktivaKont2018.DataSource != null && !dsProspekt.Tables.Contains((vBilansStanjaAktivaKont2018.DataSource as DataTable).TableName) && (vBilansStanjaAktivaKont2018.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansStanjaAktivaKont2018.DataSource as DataTable);
                 }
 
 
-                if (vBilansStanjaKont2018.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansStanjaKont2018.DataSource as DataTable).TableName) && (vBilansStanjaKont2018.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansStanjaKont2018.DataSource != null && !dsProspekt.Tables.Contains((vBilansStanjaKont2018.DataSource as DataTable).TableName) && (vBilansStanjaKont2018.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansStanjaKont2018.DataSource as DataTable);
                 }
-                if (vBilansUspehaKont2018.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansUspehaKont2018.DataSource as DataTable).TableName) && (vBilansUspehaKont2018.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansUspehaKont2018.DataSource != null && !dsProspekt.Tables.Contains((vBilansUspehaKont2018.DataSource as DataTable).TableName) && (vBilansUspehaKont2018.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansUspehaKont2018.DataSource as DataTable);
                 }
 
 
 
-                if (vBilansStanjaPasivaKont2021.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansStanjaPasivaKont2021.DataSource as DataTable).TableName) && (vBilansStanjaPasivaKont2021.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansStanjaPasivaKont2021.DataSource != null && !dsProspekt.Tables.Contains((vBilansStanjaPasivaKont2021.DataSource as DataTable).TableName) && (vBilansStanjaPasivaKont2021.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansStanjaPasivaKont2021.DataSource as DataTable);
                 }
-                if (vBilansStanjaAktivaKont2021.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansStanjaAktivaKont2021.DataSource as DataTable).TableName) && (vBilansStanjaAktivaKont2021.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansStanjaAktivaKont2021.DataSource != null && !dsProspekt.Tables.Contains((vBilansStanjaAktivaKont2021.DataSource as DataTable).TableName) && (vBilansStanjaAktivaKont2021.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansStanjaAktivaKont2021.DataSource as DataTable);
                 }
 
-                if (vBilansUspehaKont2021.DataSource != null && !dsPrpspekt.Tables.Contains((vBilansUspehaKont2021.DataSource as DataTable).TableName) && (vBilansUspehaKont2021.DataSource as DataTable).Rows.Count != 0)
+                if (vBilansUspehaKont2021.DataSource != null && !dsProspekt.Tables.Contains((vBilansUspehaKont2021.DataSource as DataTable).TableName) && (vBilansUspehaKont2021.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vBilansUspehaKont2021.DataSource as DataTable);
                 }
 
-                if (vZemljiste.DataSource != null && !dsPrpspekt.Tables.Contains((vZemljiste.DataSource as DataTable).TableName) && (vZemljiste.DataSource as DataTable).Rows.Count != 0)
+                if (vZemljiste.DataSource != null && !dsProspekt.Tables.Contains((vZemljiste.DataSource as DataTable).TableName) && (vZemljiste.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vZemljiste.DataSource as DataTable);
                 }
-                if (vNapomenaIzdavaoca.DataSource != null && !dsPrpspekt.Tables.Contains((vNapomenaIzdavaoca.DataSource as DataTable).TableName) && (vNapomenaIzdavaoca.DataSource as DataTable).Rows.Count != 0)
+                if (vNapomenaIzdavaoca.DataSource != null && !dsProspekt.Tables.Contains((vNapomenaIzdavaoca.DataSource as DataTable).TableName) && (vNapomenaIzdavaoca.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vNapomenaIzdavaoca.DataSource as DataTable);
                 }
-                if (vStatement.DataSource != null && !dsPrpspekt.Tables.Contains((vStatement.DataSource as DataTable).TableName) && (vStatement.DataSource as DataTable).Rows.Count != 0)
+                if (vStatement.DataSource != null && !dsProspekt.Tables.Contains((vStatement.DataSource as DataTable).TableName) && (vStatement.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vStatement.DataSource as DataTable);
                 }
-                if (vGridControlZaglavnje.DataSource != null && !dsPrpspekt.Tables.Contains((vGridControlZaglavnje.DataSource as DataTable).TableName) && (vGridControlZaglavnje.DataSource as DataTable).Rows.Count != 0)
+                if (vGridControlZaglavlje.DataSource != null && !dsProspekt.Tables.Contains((vGridControlZaglavlje.DataSource as DataTable).TableName) && (vGridControlZaglavlje.DataSource as DataTable).Rows.Count != 0)
                 {
-                    dsProspect.Tables.Add(vGridControlZaglavnje.DataSource as DataTable);
+                    dsProspect.Tables.Add(vGridControlZaglavlje.DataSource as DataTable);
                 }
 
 
-                if (gridBanka.DataSource != null && !dsPrpspekt.Tables.Contains((gridBanka.DataSource as DataTable).TableName) && (gridBanka.DataSource as DataTable).Rows.Count != 0)
+                if (gridBanka.DataSource != null && !dsProspekt.Tables.Contains((gridBanka.DataSource as DataTable).TableName) && (gridBanka.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(gridBanka.DataSource as DataTable);
                 }
 
 
 
-                if (vDerivati.DataSource != null && !dsPrpspekt.Tables.Contains((vDerivati.DataSource as DataTable).TableName) && (vDerivati.DataSource as DataTable).Rows.Count != 0)
+                if (vDerivati.DataSource != null && !dsProspekt.Tables.Contains((vDerivati.DataSource as DataTable).TableName) && (vDerivati.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vDerivati.DataSource as DataTable);
                 }
 
-                if (vFabrika.DataSource != null && !dsPrpspekt.Tables.Contains((vFabrika.DataSource as DataTable).TableName) && (vFabrika.DataSource as DataTable).Rows.Count != 0)
+                if (vFabrika.DataSource != null && !dsProspekt.Tables.Contains((vFabrika.DataSource as DataTable).TableName) && (vFabrika.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vFabrika.DataSource as DataTable);
                 }
 
-                if (vObveznice.DataSource != null && !dsPrpspekt.Tables.Contains((vObveznice.DataSource as DataTable).TableName) && (vObveznice.DataSource as DataTable).Rows.Count != 0)
+                if (vObveznice.DataSource != null && !dsProspekt.Tables.Contains((vObveznice.DataSource as DataTable).TableName) && (vObveznice.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vObveznice.DataSource as DataTable);
                 }
 
-                if (vTeret.DataSource != null && !dsPrpspekt.Tables.Contains((vTeret.DataSource as DataTable).TableName) && (vTeret.DataSource as DataTable).Rows.Count != 0)
+                if (vTeret.DataSource != null && !dsProspekt.Tables.Contains((vTeret.DataSource as DataTable).TableName) && (vTeret.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vTeret.DataSource as DataTable);
                 }
 
-                if (vAkcije.DataSource != null && !dsPrpspekt.Tables.Contains((vAkcije.DataSource as DataTable).TableName) && (vAkcije.DataSource as DataTable).Rows.Count != 0)
+                if (vAkcije.DataSource != null && !dsProspekt.Tables.Contains((vAkcije.DataSource as DataTable).TableName) && (vAkcije.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vAkcije.DataSource as DataTable);
                 }
 
-                if (vPredstavnistvo.DataSource != null && !dsPrpspekt.Tables.Contains((vPredstavnistvo.DataSource as DataTable).TableName) && (vPredstavnistvo.DataSource as DataTable).Rows.Count != 0)
+                if (vPredstavnistvo.DataSource != null && !dsProspekt.Tables.Contains((vPredstavnistvo.DataSource as DataTable).TableName) && (vPredstavnistvo.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vPredstavnistvo.DataSource as DataTable);
                 }
 
-                if (vOstaliObj.DataSource != null && !dsPrpspekt.Tables.Contains((vOstaliObj.DataSource as DataTable).TableName) && (vOstaliObj.DataSource as DataTable).Rows.Count != 0)
+                if (vOstaliObj.DataSource != null && !dsProspekt.Tables.Contains((vOstaliObj.DataSource as DataTable).TableName) && (vOstaliObj.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vOstaliObj.DataSource as DataTable);
                 }
 
                 // vObveznice and vDerivati are checked again here. After the first pass their
                 // tables are already present by name, so these checks add nothing.
-                if (vObveznice.DataSource != null && !dsPrpspekt.Tables.Contains((vObveznice.DataSource as DataTable).TableName) && (vObveznice.DataSource as DataTable).Rows.Count != 0)
+                if (vObveznice.DataSource != null && !dsProspekt.Tables.Contains((vObveznice.DataSource as DataTable).TableName) && (vObveznice.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vObveznice.DataSource as DataTable);
                 }
 
-                if (vDerivati.DataSource != null && !dsPrpspekt.Tables.Contains((vDerivati.DataSource as DataTable).TableName) && (vDerivati.DataSource as DataTable).Rows.Count != 0)
+                if (vDerivati.DataSource != null && !dsProspekt.Tables.Contains((vDerivati.DataSource as DataTable).TableName) && (vDerivati.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vDerivati.DataSource as DataTable);
                 }
 
-                if (vVaranti.DataSource != null && !dsPrpspekt.Tables.Contains((vVaranti.DataSource as DataTable).TableName) && (vVaranti.DataSource as DataTable).Rows.Count != 0)
+                if (vVaranti.DataSource != null && !dsProspekt.Tables.Contains((vVaranti.DataSource as DataTable).TableName) && (vVaranti.DataSource as DataTable).Rows.Count != 0)
                 {
                     dsProspect.Tables.Add(vVaranti.DataSource as DataTable);
                 }
@@ -792,7 +792,7 @@ namespace WindowsApplication1
                 XtraMessageBox.Show(e.Message);
             }
 
-            return dsPrpspekt;
+            return dsProspekt;
         }
 
         #endregion

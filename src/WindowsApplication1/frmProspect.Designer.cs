@@ -15,11 +15,11 @@ namespace WindowsApplication1
             this.Osiguranje = new DevExpress.XtraBars.BarButtonItem();
             this.Banka = new DevExpress.XtraBars.BarButtonItem();
             this.Firma = new DevExpress.XtraBars.BarButtonItem();
-            this.brnAddRow = new DevExpress.XtraBars.BarButtonItem();
+            this.btnAddRow = new DevExpress.XtraBars.BarButtonItem();
             this.btnDeleteRow = new DevExpress.XtraBars.BarButtonItem();
-            this.vBliansAktiva = new DevExpress.XtraVerticalGrid.VGridControl();
+            this.vBilansAktiva = new DevExpress.XtraVerticalGrid.VGridControl();
             this.popupMenu1 = new DevExpress.XtraBars.PopupMenu(this.components);
-            this.btnCalculatedFild = new DevExpress.XtraBars.BarButtonItem();
+            this.btnCalculatedField = new DevExpress.XtraBars.BarButtonItem();
             this.ribbonControl1 = new DevExpress.XtraBars.Ribbon.RibbonControl();
             this.imageCollection1 = new DevExpress.Utils.ImageCollection(this.components);
             this.barBtnPrint = new DevExpress.XtraBars.BarButtonItem();
@@ -61,9 +61,9 @@ namespace WindowsApplication1
             this.vStrukturaImovineFondaVrednost = new DevExpress.XtraVerticalGrid.VGridControl();
             this.vStrukturaImovineFondaProcenat = new DevExpress.XtraVerticalGrid.VGridControl();
             this.vGridControl2 = new DevExpress.XtraVerticalGrid.VGridControl();
-            this.vBilanstStanjaAktivaMSE = new DevExpress.XtraVerticalGrid.VGridControl();
+            this.vBilansStanjaAktivaMSE = new DevExpress.XtraVerticalGrid.VGridControl();
             this.vBilansStanjaPasivaMSE = new DevExpress.XtraVerticalGrid.VGridControl();
-            this.vBilansUpsehaMSE = new DevExpress.XtraVerticalGrid.VGridControl();
+            this.vBilansUspehaMSE = new DevExpress.XtraVerticalGrid.VGridControl();
             this.vBilansStanjaMSE = new DevExpress.XtraVerticalGrid.VGridControl();
             this.xtraTabControlBilansiKont2014 = new DevExpress.XtraTab.XtraTabControl();
             this.xtraTabPageBilansStanjaAktivaKont2014 = new DevExpress.XtraTab.XtraTabPage();
@@ -158,7 +158,7 @@ namespace WindowsApplication1
             this.xtraTabPageIzjava = new DevExpress.XtraTab.XtraTabPage();
             this.vStatement = new DevExpress.XtraVerticalGrid.VGridControl();
             this.xtraTabPage7 = new DevExpress.XtraTab.XtraTabPage();
-            this.vGridControlZaglavnje = new DevExpress.XtraVerticalGrid.VGridControl();
+            this.vGridControlZaglavlje = new DevExpress.XtraVerticalGrid.VGridControl();
             this.defaultLookAndFeel1 = new DevExpress.LookAndFeel.DefaultLookAndFeel(this.components);
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
@@ -167,7 +167,7 @@ namespace WindowsApplication1
             this.DeleteRow = new DevExpress.XtraVerticalGrid.Rows.EditorRow();
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             this.popupMenu3 = new DevExpress.XtraBars.PopupMenu(this.components);
-            ((System.ComponentModel.ISupportInitialize)(this.vBliansAktiva)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vBilansAktiva)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageCollection1)).BeginInit();
@@ -191,9 +191,9 @@ namespace WindowsApplication1
             ((System.ComponentModel.ISupportInitialize)(this.vStrukturaImovineFondaVrednost)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.vStrukturaImovineFondaProcenat)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.vGridControl2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.vBilanstStanjaAktivaMSE)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vBilansStanjaAktivaMSE)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.vBilansStanjaPasivaMSE)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.vBilansUpsehaMSE)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vBilansUspehaMSE)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.vBilansStanjaMSE)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControlBilansiKont2014)).BeginInit();
             this.xtraTabControlBilansiKont2014.SuspendLayout();
@@ -289,7 +289,7 @@ namespace WindowsApplication1
             this.xtraTabPageIzjava.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.vStatement)).BeginInit();
             this.xtraTabPage7.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.vGridControlZaglavnje)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vGridControlZaglavlje)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu2)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu3)).BeginInit();
             this.SuspendLayout();
@@ -369,12 +369,12 @@ namespace WindowsApplication1
             this.Firma.Name = "Firma";
             this.Firma.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.Firma_ItemClick);
             // 
-            // brnAddRow
+            // btnAddRow
             // 
-            this.brnAddRow.Caption = "Dodaj novu kolonu";
-            this.brnAddRow.Id = 11;
-            this.brnAddRow.Name = "brnAddRow";
-            this.brnAddRow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.brnAddRow_ItemClick);
+            this.btnAddRow.Caption = "Dodaj novu kolonu";
+            this.btnAddRow.Id = 11;
+            this.btnAddRow.Name = "btnAddRow";
+            this.btnAddRow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnAddRow_ItemClick);
             // 
             // btnDeleteRow
             // 
@@ -383,34 +383,34 @@ namespace WindowsApplication1
             this.btnDeleteRow.Name = "btnDeleteRow";
             this.btnDeleteRow.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnDeleteRow_ItemClick);
             // 
-            // vBliansAktiva
+            // vBilansAktiva
             // 
-            this.vBliansAktiva.Appearance.RowHeaderPanel.Options.UseTextOptions = true;
-            this.vBliansAktiva.Appearance.RowHeaderPanel.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisCharacter;
-            this.vBliansAktiva.Appearance.RowHeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.vBliansAktiva.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.vBliansAktiva.Location = new System.Drawing.Point(0, 0);
-            this.vBliansAktiva.Name = "vBliansAktiva";
-            this.ribbonControl1.SetPopupContextMenu(this.vBliansAktiva, this.popupMenu1);
-            this.vBliansAktiva.Size = new System.Drawing.Size(1220, 524);
-            this.vBliansAktiva.TabIndex = 0;
-            this.vBliansAktiva.FocusedRowChanged += new DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventHandler(this.vBliansAktiva_FocusedRowChanged);
+            this.vBilansAktiva.Appearance.RowHeaderPanel.Options.UseTextOptions = true;
+            this.vBilansAktiva.Appearance.RowHeaderPanel.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisCharacter;
+            this.vBilansAktiva.Appearance.RowHeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.vBilansAktiva.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.vBilansAktiva.Location = new System.Drawing.Point(0, 0);
+            this.vBilansAktiva.Name = "vBilansAktiva";
+            this.ribbonControl1.SetPopupContextMenu(this.vBilansAktiva, this.popupMenu1);
+            this.vBilansAktiva.Size = new System.Drawing.Size(1220, 524);
+            this.vBilansAktiva.TabIndex = 0;
+            this.vBilansAktiva.FocusedRowChanged += new DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventHandler(this.vBilansAktiva_FocusedRowChanged);
             // 
             // popupMenu1
             // 
-            this.popupMenu1.ItemLinks.Add(this.brnAddRow);
+            this.popupMenu1.ItemLinks.Add(this.btnAddRow);
             this.popupMenu1.ItemLinks.Add(this.btnDeleteRow);
-            this.popupMenu1.ItemLinks.Add(this.btnCalculatedFild);
+            this.popupMenu1.ItemLinks.Add(this.btnCalculatedField);
             this.popupMenu1.Name = "popupMenu1";
             this.popupMenu1.Ribbon = this.ribbonControl1;
             this.popupMenu1.BeforePopup += new System.ComponentModel.CancelEventHandler(this.popupMenu1_BeforePopup);
             // 
-            // btnCalculatedFild
+            // btnCalculatedField
             // 
-            this.btnCalculatedFild.Caption = "Računsko polje";
-            this.btnCalculatedFild.Id = 13;
-            this.btnCalculatedFild.Name = "btnCalculatedFild";
-            this.btnCalculatedFild.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnCalculatedFild_ItemClick);
+            this.btnCalculatedField.Caption = "Računsko polje";
+            this.btnCalculatedField.Id = 13;
+            this.btnCalculatedField.Name = "btnCalculatedField";
+            this.btnCalculatedField.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.btnCalculatedField_ItemClick);
             // 
             // ribbonControl1
             // 
@@ -427,7 +427,7 @@ namespace WindowsApplication1
             this.barButtonItem1,
             this.barButtonItem2,
             this.barListItem1,
-            this.brnAddRow,
+            this.btnAddRow,
             this.btnDeleteRow,
             this.barButtonItem3,
             this.barBtnPrint,
@@ -439,7 +439,7 @@ namespace WindowsApplication1
             this.barButtonItem4,
             this.statusLabel,
             this.barButtonItem6,
-            this.btnCalculatedFild,
+            this.btnCalculatedField,
             this.barButtonItem7,
             this.barSetEditable,
             this.barSignature});
@@ -817,18 +817,18 @@ namespace WindowsApplication1
             this.vGridControl2.Size = new System.Drawing.Size(1225, 550);
             this.vGridControl2.TabIndex = 0;
             // 
-            // vBilanstStanjaAktivaMSE
+            // vBilansStanjaAktivaMSE
             // 
-            this.vBilanstStanjaAktivaMSE.Appearance.RowHeaderPanel.Options.UseTextOptions = true;
-            this.vBilanstStanjaAktivaMSE.Appearance.RowHeaderPanel.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisCharacter;
-            this.vBilanstStanjaAktivaMSE.Appearance.RowHeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.vBilanstStanjaAktivaMSE.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.vBilanstStanjaAktivaMSE.Location = new System.Drawing.Point(0, 0);
-            this.vBilanstStanjaAktivaMSE.Name = "vBilanstStanjaAktivaMSE";
-            this.ribbonControl1.SetPopupContextMenu(this.vBilanstStanjaAktivaMSE, this.popupMenu1);
-            this.vBilanstStanjaAktivaMSE.Size = new System.Drawing.Size(1220, 524);
-            this.vBilanstStanjaAktivaMSE.TabIndex = 1;
-            this.vBilanstStanjaAktivaMSE.FocusedRowChanged += new DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventHandler(this.vBilanstStanjaAktivaMSE_FocusedRowChanged);
+            this.vBilansStanjaAktivaMSE.Appearance.RowHeaderPanel.Options.UseTextOptions = true;
+            this.vBilansStanjaAktivaMSE.Appearance.RowHeaderPanel.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisCharacter;
+            this.vBilansStanjaAktivaMSE.Appearance.RowHeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.vBilansStanjaAktivaMSE.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.vBilansStanjaAktivaMSE.Location = new System.Drawing.Point(0, 0);
+            this.vBilansStanjaAktivaMSE.Name = "vBilansStanjaAktivaMSE";
+            this.ribbonControl1.SetPopupContextMenu(this.vBilansStanjaAktivaMSE, this.popupMenu1);
+            this.vBilansStanjaAktivaMSE.Size = new System.Drawing.Size(1220, 524);
+            this.vBilansStanjaAktivaMSE.TabIndex = 1;
+            this.vBilansStanjaAktivaMSE.FocusedRowChanged += new DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventHandler(this.vBilansStanjaAktivaMSE_FocusedRowChanged);
             // 
             // vBilansStanjaPasivaMSE
             // 
@@ -843,18 +843,18 @@ namespace WindowsApplication1
             this.vBilansStanjaPasivaMSE.TabIndex = 1;
             this.vBilansStanjaPasivaMSE.FocusedRowChanged += new DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventHandler(this.vBilansStanjaPasivaMSE_FocusedRowChanged);
             // 
-            // vBilansUpsehaMSE
+            // vBilansUspehaMSE
             // 
-            this.vBilansUpsehaMSE.Appearance.RowHeaderPanel.Options.UseTextOptions = true;
-            this.vBilansUpsehaMSE.Appearance.RowHeaderPanel.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisCharacter;
-            this.vBilansUpsehaMSE.Appearance.RowHeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
-            this.vBilansUpsehaMSE.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.vBilansUpsehaMSE.Location = new System.Drawing.Point(0, 0);
-            this.vBilansUpsehaMSE.Name = "vBilansUpsehaMSE";
-            this.ribbonControl1.SetPopupContextMenu(this.vBilansUpsehaMSE, this.popupMenu1);
-            this.vBilansUpsehaMSE.Size = new System.Drawing.Size(1220, 524);
-            this.vBilansUpsehaMSE.TabIndex = 1;
-            this.vBilansUpsehaMSE.FocusedRowChanged += new DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventHandler(this.vBilansUpsehaMSE_FocusedRowChanged);
+            this.vBilansUspehaMSE.Appearance.RowHeaderPanel.Options.UseTextOptions = true;
+            this.vBilansUspehaMSE.Appearance.RowHeaderPanel.TextOptions.Trimming = DevExpress.Utils.Trimming.EllipsisCharacter;
+            this.vBilansUspehaMSE.Appearance.RowHeaderPanel.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
+            this.vBilansUspehaMSE.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.vBilansUspehaMSE.Location = new System.Drawing.Point(0, 0);
+            this.vBilansUspehaMSE.Name = "vBilansUspehaMSE";
+            this.ribbonControl1.SetPopupContextMenu(this.vBilansUspehaMSE, this.popupMenu1);
+            this.vBilansUspehaMSE.Size = new System.Drawing.Size(1220, 524);
+            this.vBilansUspehaMSE.TabIndex = 1;
+            this.vBilansUspehaMSE.FocusedRowChanged += new DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventHandler(this.vBilansUspehaMSE_FocusedRowChanged);
             // 
             // vBilansStanjaMSE
             // 
@@ -1290,7 +1290,7 @@ namespace WindowsApplication1
             // 
             // xtraTabPage29
             // 
-            this.xtraTabPage29.Controls.Add(this.vBilanstStanjaAktivaMSE);
+            this.xtraTabPage29.Controls.Add(this.vBilansStanjaAktivaMSE);
             this.xtraTabPage29.Name = "xtraTabPage29";
             this.xtraTabPage29.Size = new System.Drawing.Size(1220, 524);
             this.xtraTabPage29.Text = "Bilans stanja  - Aktiva";
@@ -1304,7 +1304,7 @@ namespace WindowsApplication1
             // 
             // xtraTabPage31
             // 
-            this.xtraTabPage31.Controls.Add(this.vBilansUpsehaMSE);
+            this.xtraTabPage31.Controls.Add(this.vBilansUspehaMSE);
             this.xtraTabPage31.Name = "xtraTabPage31";
             this.xtraTabPage31.Size = new System.Drawing.Size(1220, 524);
             this.xtraTabPage31.Text = "Bilans uspeha";
@@ -1341,7 +1341,7 @@ namespace WindowsApplication1
             // 
             // xtraTabPage8
             // 
-            this.xtraTabPage8.Controls.Add(this.vBliansAktiva);
+            this.xtraTabPage8.Controls.Add(this.vBilansAktiva);
             this.xtraTabPage8.Name = "xtraTabPage8";
             this.xtraTabPage8.Size = new System.Drawing.Size(1220, 524);
             this.xtraTabPage8.Text = "Bilans stanja  - Aktiva (MRS)";
@@ -1722,18 +1722,18 @@ namespace WindowsApplication1
             // 
             // xtraTabPage7
             // 
-            this.xtraTabPage7.Controls.Add(this.vGridControlZaglavnje);
+            this.xtraTabPage7.Controls.Add(this.vGridControlZaglavlje);
             this.xtraTabPage7.Name = "xtraTabPage7";
             this.xtraTabPage7.Size = new System.Drawing.Size(1230, 576);
             this.xtraTabPage7.Text = "Zaglavlje za export";
             // 
-            // vGridControlZaglavnje
+            // vGridControlZaglavlje
             // 
-            this.vGridControlZaglavnje.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.vGridControlZaglavnje.Location = new System.Drawing.Point(0, 0);
-            this.vGridControlZaglavnje.Name = "vGridControlZaglavnje";
-            this.vGridControlZaglavnje.Size = new System.Drawing.Size(1230, 576);
-            this.vGridControlZaglavnje.TabIndex = 0;
+            this.vGridControlZaglavlje.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.vGridControlZaglavlje.Location = new System.Drawing.Point(0, 0);
+            this.vGridControlZaglavlje.Name = "vGridControlZaglavlje";
+            this.vGridControlZaglavlje.Size = new System.Drawing.Size(1230, 576);
+            this.vGridControlZaglavlje.TabIndex = 0;
             // 
             // defaultLookAndFeel1
             // 
@@ -1789,7 +1789,7 @@ namespace WindowsApplication1
             this.StatusBar = this.ribbonStatusBar1;
             this.Text = "ZALVITRO Kreiranje pospekta";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmProspect_FormClosing);
-            ((System.ComponentModel.ISupportInitialize)(this.vBliansAktiva)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vBilansAktiva)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControl1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.imageCollection1)).EndInit();
@@ -1813,9 +1813,9 @@ namespace WindowsApplication1
             ((System.ComponentModel.ISupportInitialize)(this.vStrukturaImovineFondaVrednost)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.vStrukturaImovineFondaProcenat)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.vGridControl2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.vBilanstStanjaAktivaMSE)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vBilansStanjaAktivaMSE)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.vBilansStanjaPasivaMSE)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.vBilansUpsehaMSE)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vBilansUspehaMSE)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.vBilansStanjaMSE)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.xtraTabControlBilansiKont2014)).EndInit();
             this.xtraTabControlBilansiKont2014.ResumeLayout(false);
@@ -1911,7 +1911,7 @@ namespace WindowsApplication1
             this.xtraTabPageIzjava.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.vStatement)).EndInit();
             this.xtraTabPage7.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.vGridControlZaglavnje)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.vGridControlZaglavlje)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu2)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.popupMenu3)).EndInit();
             this.ResumeLayout(false);

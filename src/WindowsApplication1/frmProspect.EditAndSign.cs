@@ -29,7 +29,7 @@ namespace WindowsApplication1
 
         }
 
-        private void vBilanstStanjaAktivaMSE_FocusedRowChanged(object sender, DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventArgs e)
+        private void vBilansStanjaAktivaMSE_FocusedRowChanged(object sender, DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventArgs e)
         {
             if (this.dsProspect.Tables.Contains("bilans_stanja_aktiva_mse"))
             {
@@ -50,7 +50,7 @@ namespace WindowsApplication1
         /// This is the only AcceptChanges handler wrapped in try/catch; an exception goes to the
         /// console instead of reaching the grid.
         /// </summary>
-        private void vBilansUpsehaMSE_FocusedRowChanged(object sender, DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventArgs e)
+        private void vBilansUspehaMSE_FocusedRowChanged(object sender, DevExpress.XtraVerticalGrid.Events.FocusedRowChangedEventArgs e)
         {
             try
             {
@@ -95,10 +95,10 @@ namespace WindowsApplication1
                 if (this.ActiveControl.GetType().Equals(typeof(VGridControl)))
                 {
                     VGridControl grid = (VGridControl)this.ActiveControl;
-                    this.btnCalculatedFild.Enabled = false;
+                    this.btnCalculatedField.Enabled = false;
                     if (!string.IsNullOrEmpty(((System.Data.DataTable)grid.DataSource).Columns[grid.FocusedRow.Properties.FieldName].Expression))
                     {
-                        this.btnCalculatedFild.Enabled = true;
+                        this.btnCalculatedField.Enabled = true;
                     }
                 }
             }
@@ -111,7 +111,7 @@ namespace WindowsApplication1
         /// Shows the Expression of the DataTable column behind the focused grid row. Any exception,
         /// including a bad cast, is swallowed, so the click then does nothing.
         /// </summary>
-        private void btnCalculatedFild_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        private void btnCalculatedField_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
@@ -254,7 +254,7 @@ namespace WindowsApplication1
             SetAllGridsEditable(this.Controls, editable);
             this.editEnabled = editable;
             this.barSetEditable.Enabled = !editable;
-            this.brnAddRow.Enabled = editable;
+            this.btnAddRow.Enabled = editable;
             this.btnDeleteRow.Enabled = editable;
         }
 

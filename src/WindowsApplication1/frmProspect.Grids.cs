@@ -21,17 +21,17 @@ namespace WindowsApplication1
                 vBilansUspeha.CloseEditor();
                 vBilansUspeha.UpdateFocusedRecord();
 
-                vBliansAktiva.CloseEditor();
-                vBliansAktiva.UpdateFocusedRecord();
+                vBilansAktiva.CloseEditor();
+                vBilansAktiva.UpdateFocusedRecord();
 
                 vBilansStanjaPasivaMSE.CloseEditor();
                 vBilansStanjaPasivaMSE.UpdateFocusedRecord();
 
-                vBilanstStanjaAktivaMSE.CloseEditor();
-                vBilanstStanjaAktivaMSE.UpdateFocusedRecord();
+                vBilansStanjaAktivaMSE.CloseEditor();
+                vBilansStanjaAktivaMSE.UpdateFocusedRecord();
 
-                vBilansUpsehaMSE.CloseEditor();
-                vBilansUpsehaMSE.UpdateFocusedRecord();
+                vBilansUspehaMSE.CloseEditor();
+                vBilansUspehaMSE.UpdateFocusedRecord();
 
                 vBilansStanjaMSE.CloseEditor();
                 vBilansStanjaMSE.UpdateFocusedRecord();
@@ -77,8 +77,8 @@ namespace WindowsApplication1
                 vNapomenaIzdavaoca.UpdateFocusedRecord();
 
 
-                vGridControlZaglavnje.CloseEditor();
-                vGridControlZaglavnje.UpdateFocusedRecord();
+                vGridControlZaglavlje.CloseEditor();
+                vGridControlZaglavlje.UpdateFocusedRecord();
 
 
                 vTeret.CloseEditor();
@@ -175,11 +175,11 @@ namespace WindowsApplication1
             vGridMaticniPodaci.BeginUpdate();
             vBilansPasiva.BeginUpdate();
             vBilansUspeha.BeginUpdate();
-            vBliansAktiva.BeginUpdate();
+            vBilansAktiva.BeginUpdate();
             vBilansStanjaMSE.BeginUpdate();
             vBilansStanjaPasivaMSE.BeginUpdate();
-            vBilansUpsehaMSE.BeginUpdate();
-            vBilanstStanjaAktivaMSE.BeginUpdate();
+            vBilansUspehaMSE.BeginUpdate();
+            vBilansStanjaAktivaMSE.BeginUpdate();
             vBilansUspehaKont2014.BeginUpdate();
             vBilansStanjaKont2014.BeginUpdate();
             vBilansStanjaPasivaKont2014.BeginUpdate();
@@ -194,7 +194,7 @@ namespace WindowsApplication1
             vZemljiste.BeginUpdate();
             vNapomenaIzdavaoca.BeginUpdate();
             vStatement.BeginUpdate();
-            vGridControlZaglavnje.BeginUpdate();
+            vGridControlZaglavlje.BeginUpdate();
             vTeret.BeginUpdate();
             vFabrika.BeginUpdate();
             vDerivati.BeginUpdate();
@@ -210,11 +210,11 @@ namespace WindowsApplication1
             vGridMaticniPodaci.EndUpdate();
             vBilansPasiva.EndUpdate();
             vBilansUspeha.EndUpdate();
-            vBliansAktiva.EndUpdate();
+            vBilansAktiva.EndUpdate();
             vBilansStanjaMSE.EndUpdate();
             vBilansStanjaPasivaMSE.EndUpdate();
-            vBilansUpsehaMSE.EndUpdate();
-            vBilanstStanjaAktivaMSE.EndUpdate();
+            vBilansUspehaMSE.EndUpdate();
+            vBilansStanjaAktivaMSE.EndUpdate();
             vBilansUspehaKont2014.EndUpdate();
             vBilansStanjaPasivaKont2014.EndUpdate();
             vBilansStanjaAktivaKont2014.EndUpdate();
@@ -229,7 +229,7 @@ namespace WindowsApplication1
             vZemljiste.EndUpdate();
             vNapomenaIzdavaoca.EndUpdate();
             vStatement.EndUpdate();
-            vGridControlZaglavnje.EndUpdate();
+            vGridControlZaglavlje.EndUpdate();
             vTeret.EndUpdate();
             vFabrika.EndUpdate();
             vDerivati.EndUpdate();
@@ -244,7 +244,7 @@ namespace WindowsApplication1
         {
             foreach (DevExpress.XtraTab.XtraTabPage page in xtraTabControl3.TabPages)
             {
-                if (prospecTypes == ProspectType.prospekt_zif)
+                if (currentProspectType == ProspectType.prospekt_zif)
                 {
                     if (page.Tag != null && page.Tag.ToString() == "fond")
                         page.PageVisible = true;
@@ -260,7 +260,7 @@ namespace WindowsApplication1
                 }
             }
 
-            if (prospecTypes == ProspectType.prospekt_zif)
+            if (currentProspectType == ProspectType.prospekt_zif)
             {
 
                 xtraTabPage8.PageVisible = false;
@@ -322,23 +322,23 @@ namespace WindowsApplication1
                 xtraTabPageBilansStanjaPasivaKont2018.PageVisible = true;
             }
 
-            if (prospecTypes == ProspectType.prospekt_preduzece || prospecTypes == ProspectType.prospekt_municipal || prospecTypes == ProspectType.prospekt_banka || prospecTypes == ProspectType.prospekt_od ||
-                prospecTypes == ProspectType.prospekt_zif)
+            if (currentProspectType == ProspectType.prospekt_preduzece || currentProspectType == ProspectType.prospekt_municipal || currentProspectType == ProspectType.prospekt_banka || currentProspectType == ProspectType.prospekt_od ||
+                currentProspectType == ProspectType.prospekt_zif)
                 xtraTabPageBilansiKont2014.PageVisible = true;
             else
                 xtraTabPageBilansiKont2014.PageVisible = false;
 
-            if (prospecTypes == ProspectType.prospekt_preduzece)
+            if (currentProspectType == ProspectType.prospekt_preduzece)
                 xtraTabPageBilansiKont2021.PageVisible = true;
             else
                 xtraTabPageBilansiKont2021.PageVisible = false;
 
-            if(prospecTypes == ProspectType.prospekt_banka)
+            if(currentProspectType == ProspectType.prospekt_banka)
                 xtraTabPageBilansiKont2018.PageVisible = true;
             else
                 xtraTabPageBilansiKont2018.PageVisible = false;
 
-            if (prospecTypes == ProspectType.prospekt_municipal)
+            if (currentProspectType == ProspectType.prospekt_municipal)
             {
                 xtraTabPage16.PageVisible = false;
                 xtraTabPage17.PageVisible = true;
@@ -373,12 +373,12 @@ namespace WindowsApplication1
             // Bilans stanja
             vBilansPasiva.RowHeaderWidth = MinRowHeaderWidth(vBilansPasiva);
             vBilansUspeha.RowHeaderWidth = MinRowHeaderWidth(vBilansUspeha);
-            vBliansAktiva.RowHeaderWidth = MinRowHeaderWidth(vBliansAktiva);
+            vBilansAktiva.RowHeaderWidth = MinRowHeaderWidth(vBilansAktiva);
 
             vBilansStanjaPasivaMSE.RowHeaderWidth = MinRowHeaderWidth(vBilansStanjaPasivaMSE);
             vBilansStanjaMSE.RowHeaderWidth = MinRowHeaderWidth(vBilansStanjaMSE);
-            vBilansUpsehaMSE.RowHeaderWidth = MinRowHeaderWidth(vBilansUpsehaMSE);
-            vBilanstStanjaAktivaMSE.RowHeaderWidth = MinRowHeaderWidth(vBilanstStanjaAktivaMSE);
+            vBilansUspehaMSE.RowHeaderWidth = MinRowHeaderWidth(vBilansUspehaMSE);
+            vBilansStanjaAktivaMSE.RowHeaderWidth = MinRowHeaderWidth(vBilansStanjaAktivaMSE);
 
             vBilansStanjaAktivaKont2014.RowHeaderWidth = MinRowHeaderWidth(vBilansStanjaAktivaKont2014);
             vBilansStanjaPasivaKont2014.RowHeaderWidth = MinRowHeaderWidth(vBilansStanjaPasivaKont2014);
@@ -398,7 +398,7 @@ namespace WindowsApplication1
             vZemljiste.RowHeaderWidth = MinRowHeaderWidth(vZemljiste);
             vNapomenaIzdavaoca.RowHeaderWidth = 400;
             vStatement.RowHeaderWidth = 400;
-            vGridControlZaglavnje.RowHeaderWidth = MinRowHeaderWidth(vGridControlZaglavnje);
+            vGridControlZaglavlje.RowHeaderWidth = MinRowHeaderWidth(vGridControlZaglavlje);
 
 
 

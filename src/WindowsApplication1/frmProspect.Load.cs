@@ -24,12 +24,12 @@ namespace WindowsApplication1
         /// on a throwaway DataSet. Any exception shows a message and returns false. No form state
         /// is changed.
         /// </summary>
-        private bool CanLoad(string ProspetcFile)
+        private bool CanLoad(string prospectusFile)
         {
             try
             {
                 DataSet ds = new DataSet();
-                ds.ReadXml(ProspetcFile);
+                ds.ReadXml(prospectusFile);
 
 
                 // The schema file is chosen from the document's root name with underscores turned
@@ -159,7 +159,7 @@ namespace WindowsApplication1
                 var xsdPath = Application.StartupPath + @"\schema\" + dsTmp.DataSetName.Replace("_", "-") + ".xsd";
                 // The missing flags must be added before the data is copied into dsProspect.
                 // Otherwise the copied rows would hold DBNull in those columns instead of false.
-                this.AddCompabilityFields(dsTmp, xsdPath);
+                this.AddCompatibilityFields(dsTmp, xsdPath);
                 // The schema is loaded into dsProspect before any data. ReadXml then maps the rows
                 // onto the schema's typed columns instead of inferring all columns as strings.
                 this.LoadProspectusStructure(xsdPath);
@@ -188,7 +188,7 @@ namespace WindowsApplication1
 
                 // The type is taken from the root name of the raw file. dsProspect always has the
                 // fixed name "Prospekt", so it cannot be used for this.
-                this.prospecTypes = GetProspectType(dsTmp.DataSetName);
+                this.currentProspectType = GetProspectType(dsTmp.DataSetName);
                 this.Invoke(new MethodInvoker(() =>
                 {
                     this.SetTabs();
@@ -326,10 +326,10 @@ namespace WindowsApplication1
         /// Mirrors the flag upgrade in CanLoad, but changes the DataSet that is actually loaded. A
         /// flag added to the schema has to be added in both places.
         /// </summary>
-        private void AddCompabilityFields(DataSet dsTmpProspect,String shemaPath)
+        private void AddCompatibilityFields(DataSet dsTmpProspect,String schemaPath)
         {
             DataSet dsSchema = new DataSet();
-            dsSchema.ReadXmlSchema(shemaPath);
+            dsSchema.ReadXmlSchema(schemaPath);
             if (!dsTmpProspect.Tables["zaglavlje"].Columns.Contains("bilans_stanja_aktiva_mse") && dsSchema.Tables["zaglavlje"].Columns.Contains("bilans_stanja_aktiva_mse"))
             {
                 dsTmpProspect.Tables["zaglavlje"].Columns.Add("bilans_stanja_aktiva_mse", typeof(bool));
@@ -414,13 +414,13 @@ namespace WindowsApplication1
         /// </summary>
         private void PrikaziMRS()
         {
-            xtraTabPage28.PageVisible = (vBliansAktiva.DataSource is DataTable && ((DataTable)vBliansAktiva.DataSource).Rows.Count > 0 ||
+            xtraTabPage28.PageVisible = (vBilansAktiva.DataSource is DataTable && ((DataTable)vBilansAktiva.DataSource).Rows.Count > 0 ||
                 vBilansPasiva.DataSource is DataTable && ((DataTable)vBilansPasiva.DataSource).Rows.Count > 0 ||
                 vBilansUspeha.DataSource is DataTable && ((DataTable)vBilansUspeha.DataSource).Rows.Count > 0 ||
                 vBilansStanja.DataSource is DataTable && ((DataTable)vBilansStanja.DataSource).Rows.Count > 0);
             xtraTabPage27.PageVisible = (vBilansStanjaMSE.DataSource is DataTable && ((DataTable)vBilansStanjaMSE.DataSource).Rows.Count > 0 ||
-                vBilansUpsehaMSE.DataSource is DataTable && ((DataTable)vBilansUpsehaMSE.DataSource).Rows.Count > 0 ||
-                vBilanstStanjaAktivaMSE.DataSource is DataTable && ((DataTable)vBilanstStanjaAktivaMSE.DataSource).Rows.Count > 0 ||
+                vBilansUspehaMSE.DataSource is DataTable && ((DataTable)vBilansUspehaMSE.DataSource).Rows.Count > 0 ||
+                vBilansStanjaAktivaMSE.DataSource is DataTable && ((DataTable)vBilansStanjaAktivaMSE.DataSource).Rows.Count > 0 ||
                 vBilansStanjaPasivaMSE.DataSource is DataTable && ((DataTable)vBilansStanjaPasivaMSE.DataSource).Rows.Count > 0);
 
         }

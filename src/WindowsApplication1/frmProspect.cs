@@ -36,7 +36,7 @@ namespace WindowsApplication1
 		private string tempInstallFile = string.Empty;
 		private Prospekt.frmProgresBar progres;
         private string prospectFile = "";
-        private Prospekt.frmConfirmZaglavlje frmZagglavlje;
+        private Prospekt.frmConfirmZaglavlje frmZaglavlje;
         private double totals = 0;
         private WebClient wc = new WebClient();
 
@@ -58,7 +58,7 @@ namespace WindowsApplication1
         private DevExpress.XtraTab.XtraTabPage xtraTabPage7;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl2;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage8;
-        private DevExpress.XtraVerticalGrid.VGridControl vBliansAktiva;
+        private DevExpress.XtraVerticalGrid.VGridControl vBilansAktiva;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage9;
         private DevExpress.XtraVerticalGrid.VGridControl vBilansPasiva;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage10;
@@ -79,7 +79,7 @@ namespace WindowsApplication1
         private System.Windows.Forms.OpenFileDialog openFileDialog1;
         private System.Windows.Forms.SaveFileDialog saveFileDialog1;
         private DevExpress.XtraEditors.MemoEdit memoEdit1;
-        private DevExpress.XtraVerticalGrid.VGridControl vGridControlZaglavnje;
+        private DevExpress.XtraVerticalGrid.VGridControl vGridControlZaglavlje;
         private DevExpress.XtraVerticalGrid.VGridControl vZemljiste;
         private DevExpress.XtraVerticalGrid.VGridControl vNapomenaIzdavaoca;
         private DevExpress.XtraGrid.GridControl gridBanka;
@@ -94,7 +94,7 @@ namespace WindowsApplication1
         private DevExpress.XtraVerticalGrid.VGridControl vObveznice;
         private DevExpress.XtraVerticalGrid.VGridControl vVaranti;
         private DevExpress.XtraVerticalGrid.VGridControl vDerivati;
-        private DevExpress.XtraBars.BarButtonItem brnAddRow;
+        private DevExpress.XtraBars.BarButtonItem btnAddRow;
         private DevExpress.XtraBars.BarButtonItem btnDeleteRow;
         private DevExpress.XtraBars.PopupMenu popupMenu1;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
@@ -161,14 +161,14 @@ namespace WindowsApplication1
         private DevExpress.XtraVerticalGrid.VGridControl vGridControl2;
         private DevExpress.XtraTab.XtraTabControl xtraTabControl6;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage29;
-        private DevExpress.XtraVerticalGrid.VGridControl vBilanstStanjaAktivaMSE;
+        private DevExpress.XtraVerticalGrid.VGridControl vBilansStanjaAktivaMSE;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage30;
         private DevExpress.XtraVerticalGrid.VGridControl vBilansStanjaPasivaMSE;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage31;
-        private DevExpress.XtraVerticalGrid.VGridControl vBilansUpsehaMSE;
+        private DevExpress.XtraVerticalGrid.VGridControl vBilansUspehaMSE;
         private DevExpress.XtraTab.XtraTabPage xtraTabPage32;
         private DevExpress.XtraVerticalGrid.VGridControl vBilansStanjaMSE;
-        private DevExpress.XtraBars.BarButtonItem btnCalculatedFild;
+        private DevExpress.XtraBars.BarButtonItem btnCalculatedField;
         private DevExpress.XtraTab.XtraTabPage xtraTabPageBilansiKont2014;
         private DevExpress.XtraTab.XtraTabControl xtraTabControlBilansiKont2014;
         private DevExpress.XtraTab.XtraTabPage xtraTabPageBilansStanjaAktivaKont2014;
@@ -270,10 +270,10 @@ namespace WindowsApplication1
                 if (ValidateProspect())
                 {
 
-                    frmZagglavlje = new Prospekt.frmConfirmZaglavlje(this.vGridControlZaglavnje.DataSource);
-                    frmZagglavlje.EventConfirm += new EventHandler(frmZagglavlje_EventConfirm);
-                    frmZagglavlje.ShowDialog();
-                    frmZagglavlje.Dispose();
+                    frmZaglavlje = new Prospekt.frmConfirmZaglavlje(this.vGridControlZaglavlje.DataSource);
+                    frmZaglavlje.EventConfirm += new EventHandler(frmZaglavlje_EventConfirm);
+                    frmZaglavlje.ShowDialog();
+                    frmZaglavlje.Dispose();
                 }
             }
             catch (Exception ex)
@@ -282,7 +282,7 @@ namespace WindowsApplication1
             }
         }
 
-        void frmZagglavlje_EventConfirm(object sender, EventArgs e)
+        void frmZaglavlje_EventConfirm(object sender, EventArgs e)
        {
            try
            {
@@ -561,7 +561,7 @@ namespace WindowsApplication1
                dsProspect = CreateFromHeader(dsProspect, false);
                // The signature is built from the trimmed DataSet, after the header filter, so it
                // covers what is written next.
-               CreteSingnature(GetProspectType(dsProspect.DataSetName));
+               CreateSignature(GetProspectType(dsProspect.DataSetName));
 
                // The prospect file is reloaded after writing so the grids show the saved, trimmed
                // content and state such as containsSignature is read again.
@@ -629,7 +629,7 @@ namespace WindowsApplication1
         /// Attributes of the root go to the DataSet, those of a table element go to the table, and
         /// those of a field element go to the column of that table.
         /// </summary>
-        private void BindExpresionsFormSchema(System.Data.DataSet dsProspectTmp, string schemaPath)
+        private void BindExpressionsFromSchema(System.Data.DataSet dsProspectTmp, string schemaPath)
         {
             try
             {

@@ -22,14 +22,14 @@ namespace Informator.Tests
                 DataTable fabrika = form.dsProspect.Tables["fabrika"];
 
                 form.ActiveControl = (Control)Field(form, "vFabrika");
-                Call(form, "brnAddRow_ItemClick", null, null);
-                Call(form, "brnAddRow_ItemClick", null, null);
+                Call(form, "btnAddRow_ItemClick", null, null);
+                Call(form, "btnAddRow_ItemClick", null, null);
                 Assert.Equal(2, fabrika.Select().Length);
                 Call(form, "btnDeleteRow_ItemClick", null, null);
                 Assert.Single(fabrika.Select());
 
                 form.ActiveControl = (Control)Field(form, "vGridMaticniPodaci");
-                Call(form, "brnAddRow_ItemClick", null, null);
+                Call(form, "btnAddRow_ItemClick", null, null);
                 Call(form, "btnDeleteRow_ItemClick", null, null);
                 Assert.Single(form.dsProspect.Tables["maticni_podaci"].Select());
             }

@@ -53,13 +53,13 @@ namespace Informator.Tests
         {
             using (frmProspect form = CompanyProspectus())
             {
-                VGridControl grid = (VGridControl)Field(form, "vBilanstStanjaAktivaMSE");
+                VGridControl grid = (VGridControl)Field(form, "vBilansStanjaAktivaMSE");
                 BaseRow computed = grid.Rows.Cast<BaseRow>().Single(r => r.Properties.FieldName == "ukupna_aktiva");
                 BaseRow entered = grid.Rows.Cast<BaseRow>().Single(r => r.Properties.FieldName == "stalna_imovina");
                 Assert.Equal("stalna_imovina+obrtna_imovina", computed.Tag);
 
                 // The context menu offers "Računsko polje" on the computed row only.
-                BarButtonItem racunskoPolje = (BarButtonItem)Field(form, "btnCalculatedFild");
+                BarButtonItem racunskoPolje = (BarButtonItem)Field(form, "btnCalculatedField");
                 Activate(form, grid);
                 grid.FocusedRow = computed;
                 Call(form, "popupMenu1_BeforePopup", null, new CancelEventArgs());

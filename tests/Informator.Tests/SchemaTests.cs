@@ -202,7 +202,7 @@ namespace Informator.Tests
                 form.Show();
                 Call(form, "Firma_ItemClick", null, null);
                 Fill(form.dsProspect);
-                Call(form, "AddNapoemenaBerze");
+                Call(form, "AddNapomenaBerze");
                 valid = Path.Combine(folder, "valid.xml");
                 DSserialize.DataSetToXML(form.dsProspect, valid, true);
             }
@@ -262,7 +262,7 @@ namespace Informator.Tests
         /// </summary>
         List<string> ValidateAsTheFormDoes(frmProspect form)
         {
-            Call(form, "AddNapoemenaBerze");
+            Call(form, "AddNapomenaBerze");
             string file = Path.Combine(folder, "validate.xml");
             DSserialize.DataSetToXML(form.dsProspect.Copy(), file, true);
             return Validate(file);
@@ -270,7 +270,7 @@ namespace Informator.Tests
 
         static List<string> Validate(string file)
         {
-            List<string> errors = Validator.Instance().AnalyizeXmlDocument(new FileInfo(file));
+            List<string> errors = Validator.Instance().AnalyzeXmlDocument(new FileInfo(file));
             return errors == null ? null : errors.ToList();
         }
 
