@@ -3,10 +3,7 @@ namespace WindowsApplication1
     using DevExpress.Utils;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraEditors;
-    using DevExpress.XtraEditors.DXErrorProvider;
-    using DevExpress.XtraLayout;
     using DevExpress.XtraTab;
-    using DevExpress.XtraTab.Buttons;
     using DevExpress.XtraVerticalGrid.Rows;
     using Prospekt;
     using System;

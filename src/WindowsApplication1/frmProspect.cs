@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Xml;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraLayout;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraEditors;
