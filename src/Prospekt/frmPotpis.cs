@@ -108,7 +108,7 @@ namespace Prospekt
             X509Certificate2 uiCertificate = GetSelectedCertificate();
             if (uiCertificate == null)
                 return;
-            lblSubjekat.Text = uiCertificate.Subject.ToString();
+            lblSubjekat.Text = uiCertificate.Subject;
             lblIzdavalac.Text = uiCertificate.IssuerName.Name;
             lblDatumIsteka.Text = uiCertificate.GetExpirationDateString();
             lblSeriskiBroj.Text = uiCertificate.SerialNumber;
@@ -263,7 +263,7 @@ namespace Prospekt
             this.selectedCertificate = certificate;
             if (this.selectedCertificate != null)
             {
-                lblSubjekat.Text = selectedCertificate.Subject.ToString();
+                lblSubjekat.Text = selectedCertificate.Subject;
                 lblIzdavalac.Text = selectedCertificate.IssuerName.Name;
                 lblDatumIsteka.Text = selectedCertificate.GetExpirationDateString();
                 lblSeriskiBroj.Text = selectedCertificate.SerialNumber;

@@ -119,9 +119,7 @@ namespace WindowsApplication1
         //otvara xml dokument
         private bool Validate(System.IO.FileInfo file, ValidateMethod method)
         {
-            bool retVal = method(file);
-
-            return retVal;
+            return method(file);
         }
 
         //obavlja validaciju u odnosu na sadrzaj

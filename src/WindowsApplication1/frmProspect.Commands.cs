@@ -373,9 +373,7 @@ namespace WindowsApplication1
                 if (File.Exists(path))
                 {
                     xmlBinding.Load(path);
-                    XmlNodeList xmlList = null;
-                    xmlList = xmlBinding.GetElementsByTagName("xs:element");
-                    int num = 0;
+                    XmlNodeList xmlList = xmlBinding.GetElementsByTagName("xs:element");
                     if (xmlList != null)
                     {
                         foreach (XmlNode node in xmlList)
@@ -388,7 +386,6 @@ namespace WindowsApplication1
                             }
                             if (node.Attributes["zalvitro:sum"] != null)
                             {
-                                num++;
                                 var expression = node.Attributes["zalvitro:sum"].Value;
                                 var column_name = node.Attributes["name"].Value;
                                 String negativeReplacement = null;
@@ -630,7 +627,7 @@ namespace WindowsApplication1
                 }
                 string manifest = System.Configuration.ConfigurationManager.AppSettings["updateURL"].ToString() + "manifest.dat";
                 string ss1 = wc.DownloadString(new Uri(manifest));
-                if (ss1 == Application.ProductVersion.ToString())
+                if (ss1 == Application.ProductVersion)
                 {
                     DevExpress.XtraEditors.XtraMessageBox.Show("Aplikacija je ažurna.", "Ažuriranje aplikacije", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;

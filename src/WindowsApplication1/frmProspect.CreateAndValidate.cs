@@ -385,7 +385,7 @@ namespace WindowsApplication1
                 {
 
                     DataTable dt = (DataTable)((DevExpress.XtraVerticalGrid.VGridControl)ActiveControl).DataSource;
-                    ((DataTable)((DevExpress.XtraVerticalGrid.VGridControl)ActiveControl).DataSource).AcceptChanges();
+                    dt.AcceptChanges();
 
                     int c = dt.Rows.Count;
                     
@@ -427,9 +427,9 @@ namespace WindowsApplication1
                     if (dt.TableName.Contains("bilans") && c == 20)
                         return;
 
-                    DataRow row = ((DataTable)((DevExpress.XtraVerticalGrid.VGridControl)ActiveControl).DataSource).NewRow();
+                    DataRow row = dt.NewRow();
 
-                    ((DataTable)((DevExpress.XtraVerticalGrid.VGridControl)ActiveControl).DataSource).Rows.Add(row);
+                    dt.Rows.Add(row);
                 }
             }
             catch (Exception ex)

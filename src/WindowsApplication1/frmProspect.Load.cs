@@ -123,7 +123,6 @@ namespace WindowsApplication1
                 // Merging the schema after the columns are added checks that the upgraded data
                 // fits the schema's types. A mismatch throws here and makes CanLoad return false.
                 ds.ReadXmlSchema(xsdPath);
-                dsXSD = ds;
                 
             }
             catch (Exception e1) {
@@ -155,7 +154,6 @@ namespace WindowsApplication1
                 // they miss columns the current schema requires.
                 dsTmp.ReadXml(this.ProspectFile);
 
-                var dsTmpSchema = new DataSet();
                 var xsdPath = Application.StartupPath + @"\schema\" + dsTmp.DataSetName.Replace("_", "-") + ".xsd";
                 // The missing flags must be added before the data is copied into dsProspect.
                 // Otherwise the copied rows would hold DBNull in those columns instead of false.
